@@ -1,0 +1,161 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Second-tank creature that pays 1000 on tick 2 and 10000 on tick 4, with wider drop offsets than
+/// its neighbours.
+/// </summary>
+public class SharkPoop11 : MonoBehaviour
+{
+	GameManager gm;
+	public GameObject[] poop;
+
+	public GameObject[] coins;
+
+	private int timer;
+
+	public bool compressBool;
+
+	public GameObject shark;
+
+	public GameObject sharkparent;
+
+	private double temptime;
+
+	private bool temp;
+
+	// Use this for initialization
+	private void Start()
+	{
+		gm = (GameManager)FindObjectOfType(typeof(GameManager));
+		// Started here and again from Update once the second tank shows, so two repeating calls
+		// can overlap until they are cancelled.
+		InvokeRepeating ("pooptime", 1f, 1f);
+	}
+
+	private void pooptime()
+	{
+
+		timer++;
+
+		float doubleNum;
+
+		// Both upgrades give 4x, doublepoop alone gives 2x, and specialfood alone gives no boost.
+		if (PlayerPrefs.GetInt("specialfood") == 1 && PlayerPrefs.GetInt("doublepoop") == 1) {
+			doubleNum = 4;
+		} else if (PlayerPrefs.GetInt("doublepoop") == 1) {
+			doubleNum = 2;
+		} else {
+			doubleNum = 1;
+		}
+
+		if (timer >= 2 && timer < 3) { 
+			poop1 ();
+			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
+			if (gm.bg2Screen.activeSelf) {
+				StartCoroutine (poopeffecrShark (0.2f));
+			} else {
+				StopCoroutine ("poopeffecrShark");
+			}
+			// Example: with both upgrades, tick 2 adds 4000 and tick 4 adds 40000.
+			temptime = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
+		} else if (timer >= 4 && timer < 5) {
+			poop2 ();
+			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
+			if (gm.bg2Screen.activeSelf) {
+				StartCoroutine (poopeffecrShark (0.2f));
+			} else {
+				StopCoroutine ("poopeffecrShark");
+			}
+			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
+		} else if (timer >= 5) {
+			timer = 0;
+		}
+
+		// Any other visible tank stops all pooptime calls and resets the scale and count for the
+		// next visit.
+		if (gm.bg1Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
+			temp = false;
+			CancelInvoke ("pooptime");
+			timer = 0;
+			shark.transform.localScale = new Vector3 (1, 1, 1);
+		}
+	}
+
+	public void poop1()
+	{
+		poop [0].SetActive (true);
+        coins[0].SetActive(true);
+		// Only an exact x scale of 1 counts as unflipped; any other value places the drop on the
+		// left.
+		if (sharkparent.transform.localScale.x == 1) {
+			poop [0].transform.localScale = new Vector3 (1, 1, 1);
+			poop [0].transform.localPosition = new Vector3 (sharkparent.transform.localPosition.x+115, sharkparent.transform.localPosition.y-50, 0f);
+		} else {
+			poop [0].transform.localScale = new Vector3 (-1, 1, 1);
+			poop [0].transform.localPosition = new Vector3 (sharkparent.transform.localPosition.x-115, sharkparent.transform.localPosition.y-50, 0f);
+		}
+        coins[0].transform.localScale = new Vector3(1, 1, 1);
+        coins[0].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x - 10, sharkparent.transform.localPosition.y - 7, 0f);
+	}
+
+	public void poop2()
+	{
+		poop [1].SetActive (true);
+        coins[1].SetActive(true);
+		if (sharkparent.transform.localScale.x == 1) {
+			poop [1].transform.localScale = new Vector3 (1, 1, 1);
+			poop [1].transform.localPosition = new Vector3 (sharkparent.transform.localPosition.x+115, sharkparent.transform.localPosition.y-50, 0f);
+		} else {
+			poop [1].transform.localScale = new Vector3 (-1, 1, 1);
+			poop [1].transform.localPosition = new Vector3 (sharkparent.transform.localPosition.x-115, sharkparent.transform.localPosition.y-50, 0f);
+		}
+        coins[1].transform.localScale = new Vector3(1, 1, 1);
+        coins[1].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x - 10, sharkparent.transform.localPosition.y - 7, 0f);
+    }
+
+	public void sharkClick()
+	{
+		PlayerPrefs.SetInt ("FastFingers", PlayerPrefs.GetInt ("FastFingers") + 1);
+		// Timer 3 falls between the branches, so a tap then pays nothing but still increments
+		// FastFingers.
+		if (timer >= 0 && timer < 3) { 
+			poop1 ();
+			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
+			StartCoroutine (poopeffecrShark (0.2f));
+			// Tap rewards are flat and ignore the doublepoop and specialfood boosts.
+			temptime = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
+		} else if (timer >= 4 && timer < 5) {
+			poop2 ();
+			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
+			StartCoroutine (poopeffecrShark (0.2f));
+			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
+		} 
+	}
+
+	IEnumerator poopeffecrShark(float waitTime)
+	{
+		yield return new WaitForSeconds(waitTime);
+		// When compressBool is true, the creature keeps its squashed shape.
+		if (!compressBool) {
+			shark.transform.localScale = new Vector3 (1, 1, 1);
+		}
+	}
+
+	private void Update ()
+	{
+		// temp guards against re-adding the repeating call on every frame.
+		if (gm.bg2Screen.activeSelf && !temp) {
+			InvokeRepeating ("pooptime", 1f, 1f);
+			temp = true;
+		}
+	}
+}

@@ -1,0 +1,212 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Dropping cycle with drops placed far to the side of the parent.
+/// </summary>
+public class SharkPoop17 : MonoBehaviour
+{
+    GameManager gm;
+
+    public GameObject[] poop;
+    public GameObject[] coins;
+    int timer = 0;
+
+    public bool compressBool;
+
+    public GameObject shark;
+    public GameObject sharkparent;
+
+    double temptime;
+    bool temp;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        gm = (GameManager)FindObjectOfType(typeof(GameManager));
+
+
+        InvokeRepeating("pooptime", 1, 1);
+    }
+
+    void pooptime()
+    {
+        // Seconds since reset: first drop at 2, second at 4, reset at 5.
+        timer = timer + 1;
+        float multiplyer;
+        // Both flags give 4, "doublepoop" alone gives 2, otherwise 1.
+        if (PlayerPrefs.GetInt("specialfood") == 1 && PlayerPrefs.GetInt("doublepoop") == 1)
+        {
+            multiplyer = 4;
+        }
+        else if (PlayerPrefs.GetInt("doublepoop") == 1)
+        {
+            multiplyer = 2;
+        }
+        else
+        {
+            multiplyer = 1;
+        }
+
+        if (timer >= 2 && timer < 3)
+        {
+
+            poop1();
+
+            shark.transform.localScale = new Vector3(1, 0.8f, 1);
+
+            if (gm.bg3Screen.activeSelf)
+            {
+                StartCoroutine(poopeffecrShark(0.2f));
+            }
+            else
+            {
+                StopCoroutine("poopeffecrShark");
+            }
+
+            // Each drop adds 100000 * multiplier, for example 200000 at double rate. A non-numeric
+            // coin string makes Parse throw.
+            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
+        }
+
+        else if (timer >= 4 && timer < 5)
+        {
+
+            poop2();
+
+            shark.transform.localScale = new Vector3(1, 0.8f, 1);
+
+            if (gm.bg3Screen.activeSelf)
+            {
+                StartCoroutine(poopeffecrShark(0.2f));
+            }
+            else
+            {
+                StopCoroutine("poopeffecrShark");
+            }
+
+            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
+        }
+
+        else if (timer >= 5)
+        {
+            timer = 0;
+        }
+
+
+        // Showing any other screen cancels the invoke and resets state. Update restarts it later.
+        if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
+        {
+            temp = false;
+            CancelInvoke("pooptime");
+            timer = 0;
+            shark.transform.localScale = new Vector3(1, 1, 1);
+        }
+
+    }
+
+    /// <summary>
+    /// Offsets are 105 to the facing side and 55 below the parent. They are mirrored when the
+    /// parent's x scale is not 1.
+    /// </summary>
+    public void poop1()
+    {
+        poop[0].SetActive(true);
+        coins[0].SetActive(true);
+
+
+        if (sharkparent.transform.localScale.x == 1)
+        {
+            poop[0].transform.localScale = new Vector3(1, 1, 1);
+            poop[0].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + 105, sharkparent.transform.localPosition.y + -55, 0);
+        }
+        else
+        {
+            poop[0].transform.localScale = new Vector3(-1, 1, 1);
+            poop[0].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + -105, sharkparent.transform.localPosition.y + -55, 0);
+        }
+
+
+        coins[0].transform.localScale = new Vector3(1, 1, 1);
+        coins[0].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + -10, sharkparent.transform.localPosition.y + -7, 0);
+    }
+
+
+    public void poop2()
+    {
+        poop[1].SetActive(true);
+        coins[1].SetActive(true);
+
+
+        if (sharkparent.transform.localScale.x == 1)
+        {
+            poop[1].transform.localScale = new Vector3(1, 1, 1);
+            poop[1].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + 105, sharkparent.transform.localPosition.y + -55, 0);
+        }
+        else
+        {
+            poop[1].transform.localScale = new Vector3(-1, 1, 1);
+            poop[1].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + -105, sharkparent.transform.localPosition.y + -55, 0);
+        }
+
+        coins[1].transform.localScale = new Vector3(1, 1, 1);
+        coins[1].transform.localPosition = new Vector3(sharkparent.transform.localPosition.x + -10, sharkparent.transform.localPosition.y + -7, 0);
+    }
+
+    /// <summary>
+    /// Tap pays a flat 100000 with no multiplier and increments "FastFingers".
+    /// </summary>
+    public void sharkClick()
+    {
+        PlayerPrefs.SetInt("FastFingers", PlayerPrefs.GetInt("FastFingers") + 1);
+
+        // Covers timer 0 to 2. Timer 3 pays nothing.
+        if (timer >= 0 && timer < 3)
+        {
+
+            poop1();
+
+            shark.transform.localScale = new Vector3(1, 0.8f, 1);
+
+            StartCoroutine(poopeffecrShark(0.2f));
+
+            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
+        }
+        else if (timer >= 4 && timer < 5)
+        {
+            poop2();
+
+            shark.transform.localScale = new Vector3(1, 0.8f, 1);
+
+            StartCoroutine(poopeffecrShark(0.2f));
+
+            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
+        }
+    }
+
+    IEnumerator poopeffecrShark(float waitTime)
+    {
+        yield return new WaitForSeconds(waitTime);
+        shark.transform.localScale = new Vector3(1, 1, 1);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Resumes the cycle once per return to bg3Screen; temp blocks duplicate invokes.
+        if (gm.bg3Screen.activeSelf && temp == false)
+        {
+            InvokeRepeating("pooptime", 1, 1);
+            temp = true;
+        }
+    }
+}

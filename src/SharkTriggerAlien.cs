@@ -1,0 +1,73 @@
+using UnityEngine;
+using Extras;
+using Twyst;
+
+/// <summary>
+/// Trades the chosen creature to the visiting ship when the button is released over it.
+/// </summary>
+public class SharkTriggerAlien : MonoBehaviour
+{
+	bool mouseOnce;
+		
+	GameManager gm;
+	Shark1 s1;
+	// Use this for initialization
+	void Start ()
+	{
+		gm = (GameManager)FindObjectOfType (typeof(GameManager));
+		s1 = (Shark1)FindObjectOfType (typeof(Shark1));
+
+	}
+	
+	void OnTriggerStay(Collider other)
+	{
+		// Only the creature named in alineWhatShark trades. mouseOnce blocks a repeat trade during
+		// the two seconds before the parent is destroyed.
+		if (Input.GetMouseButtonUp (0) && other.gameObject.tag == "alienship" && gameObject.name == gm.alineWhatShark && !mouseOnce) {
+			// Remove movement first so it cannot fight the shrink tween.
+			Destroy(gameObject.GetComponent<Shark1Movement>());
+
+			gameObject.AddComponent<TweenScale>();
+			gameObject.GetComponent<TweenScale>().from = new Vector3(1,1,1);
+			gameObject.GetComponent<TweenScale>().to = new Vector3(0,0,0);
+
+			// One creature leaves, so boxcount and shark1 each drop by one. Gems grow by 2000 and
+			// are stored as a number string.
+			PlayerPrefs.SetInt ("boxcount", PlayerPrefs.GetInt ("boxcount") -1);
+			PlayerPrefs.SetInt ("shark1", PlayerPrefs.GetInt ("shark1") -1);
+			double temprubies = double.Parse(PlayerPrefs.GetString("gameRubies")) + 2000;
+			PlayerPrefs.SetString("gameRubies",temprubies.ToString()); 
+			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
+			gm.alienAnimOne.SetActive (false);
+			gm.alienAnimTwo.SetActive (true);
+			gm.alienAnimTwo.GetComponent <UI2DSpriteAnimation>().Play();
+			Destroy (transform.parent.gameObject, 2f);
+			gm.alienShipBubble.SetActive (false);
+			gm.alienshipCounter = 0;
+			gm.alienshipEffect = true;
+			//==========================
+			//achievement count-close encounter
+			//=======================
+			PlayerPrefs.SetInt ("CloseEncounters", PlayerPrefs.GetInt ("CloseEncounters") + 1);
+			
+			//==================================
+			//create shark in alien ship 
+			//==============================
+			GameObject aShip = (GameObject)Instantiate (s1.alienshipobject, transform.position, Quaternion.identity);
+			aShip.transform.parent = gm.alienShip.transform;
+			aShip.transform.localScale = new Vector3 (1f, 1f, 1f);
+			aShip.transform.localPosition = new Vector3 (0f, 0f, 0f);
+			gm.alienAcquirShark = true;
+			PlayerPrefs.SetInt ("firstsharkGiven", 1);
+			gm.CommonSlider ();
+
+			mouseOnce = true;
+		}
+		
+	}
+	
+	void OnTriggerExit(Collider other)
+	{
+		gm.commonSharpsResetValues ();
+	}
+}
