@@ -158,6 +158,21 @@ public partial class GameManager : MonoBehaviour
 		speciesUpgradeOutfitShop.SetActive(false);
 	}
 	
+	public void totalAllClose()
+	{
+		speciesUpgradeOutfitShop.SetActive(false);
+		gamehandtutorialtopurchasesharkclose.SetActive(false);
+		if(PlayerPrefs.GetInt("closelock")==1 && PlayerPrefs.GetInt("tutorial5")==0)
+		{
+			StartCoroutine(tutorialtopurchasesharkdrag(0.2f));
+		}
+		if(PlayerPrefs.GetInt("tutorial8")==1)
+		{
+			PlayerPrefs.SetInt("tutorialfinish",1);
+			PlayerPrefs.SetInt("lockTabs",1);
+		}
+	}
+	
 	public void totalAllAlienClose()
 	{
 		speciesUpgradeOutfitShopAlien.SetActive(false);

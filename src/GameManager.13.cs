@@ -178,7 +178,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c0",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					// The worn key uses the same shark and item numbers as the ownership key.
 					// Shark 4 wearing item 0 is "sharks3c0".
@@ -217,7 +217,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c1",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c1", 1);
 
@@ -250,7 +250,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c2",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c2", 1);
 
@@ -283,7 +283,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c3",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c3", 1);
 
@@ -317,7 +317,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c4",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c4", 1);
 
@@ -350,7 +350,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c5",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c5", 1);
 
@@ -384,7 +384,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c6",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c6", 1);
 
@@ -417,7 +417,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c7",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c7", 1);
 
@@ -451,7 +451,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c8",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c8", 1);
 
@@ -485,7 +485,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c9",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c9", 1);
 
@@ -518,7 +518,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c10",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c10", 1);
 
@@ -551,7 +551,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c11",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c11", 1);
 
@@ -585,7 +585,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c12",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c12", 1);
 
@@ -618,7 +618,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c13",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c13", 1);
 
@@ -651,7 +651,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c14",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c14", 1);
 
@@ -684,7 +684,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c15",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c15", 1);
 
@@ -717,7 +717,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c16",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c16", 1);
 
@@ -750,7 +750,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c17",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c17", 1);
 
@@ -783,7 +783,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c18",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c18", 1);
 
@@ -816,7 +816,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c19",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c19", 1);
 
@@ -850,7 +850,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c20",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c20", 1);
 
@@ -883,7 +883,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c21",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c21", 1);
 
@@ -916,7 +916,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds"+i+"c22",1);
 
 					for(int a = 0; a < shark1Outfits.Length; a++){
-						PlayerPrefs.SetInt("sharks0c"+a, 0);
+						PlayerPrefs.SetInt("sharks"+i+"c"+a, 0);
 					}
 					PlayerPrefs.SetInt("sharks"+i+"c22", 1);
 

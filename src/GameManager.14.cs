@@ -40,7 +40,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds" + i + "c23", 1);
 					for (int a = 0; a < shark1Outfits.Length; a++)
 					{
-						PlayerPrefs.SetInt("sharks0c" + a, 0);
+						PlayerPrefs.SetInt("sharks" + i + "c" + a, 0);
 					}
 					// Marks this item as the chosen outfit for character i under "sharks{i}c23".
 					// The try and use calls below then show and equip it.
@@ -80,7 +80,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds" + i + "c24", 1);
 					for (int a = 0; a < shark1Outfits.Length; a++)
 					{
-						PlayerPrefs.SetInt("sharks0c" + a, 0);
+						PlayerPrefs.SetInt("sharks" + i + "c" + a, 0);
 					}
 					// Selects item 24 for character i before the try and use calls display and
 					// equip it.
@@ -117,7 +117,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetInt("ispurchaseds" + i + "c25", 1);
 					for (int a = 0; a < shark1Outfits.Length; a++)
 					{
-						PlayerPrefs.SetInt("sharks0c" + a, 0);
+						PlayerPrefs.SetInt("sharks" + i + "c" + a, 0);
 					}
 					// Selects item 25 for character i before the try and use calls display and
 					// equip it.

@@ -777,4 +777,80 @@ public partial class GameManager : MonoBehaviour {
 
 	}
 
+	void commonOutfitTry(int slot)
+	{
+		GameObject[][] outfits = { shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits,
+			shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits };
+		for (int k = 0; k < outfits.Length; k++) {
+			if (sharkOutfitObjects [k].activeSelf) {
+				for (int i = 0; i < outfits [k].Length; i++) {
+					outfits [k] [i].SetActive (false);
+				}
+				outfits [k] [slot].SetActive (true);
+			}
+		}
+	}
+
+	void commonOutfitUse(int slot)
+	{
+		GameObject[][] outfits = { shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits,
+			shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits };
+		for (int k = 0; k < outfits.Length; k++) {
+			if (sharkOutfitObjects [k].activeSelf) {
+				for (int i = 0; i < outfits [k].Length; i++) {
+					outfits [k] [i].SetActive (false);
+					PlayerPrefs.SetInt ("sharks" + k + "c" + i, 0);
+				}
+				outfits [k] [slot].SetActive (true);
+				PlayerPrefs.SetInt ("sharks" + k + "c" + slot, 1);
+			}
+		}
+		OutfitItemCheckList ();
+	}
+
+	public void ChefhatTryClick() { commonOutfitTry (6); }
+	public void CowBoyHatTryClick() { commonOutfitTry (7); }
+	public void DetectiveHatTryClick() { commonOutfitTry (8); }
+	public void FezHatTryClick() { commonOutfitTry (9); }
+	public void FloweyhatTryClick() { commonOutfitTry (10); }
+	public void GokuhairTryClick() { commonOutfitTry (11); }
+	public void HarleyQuinncapTryClick() { commonOutfitTry (12); }
+	public void IndianajoneshatTryClick() { commonOutfitTry (13); }
+	public void ironmanmaskTryClick() { commonOutfitTry (14); }
+	public void LadygagaTryClick() { commonOutfitTry (15); }
+	public void MBisonHatTryClick() { commonOutfitTry (16); }
+	public void MagnetohelmetTryClick() { commonOutfitTry (17); }
+	public void MystiquehairwithskullTryClick() { commonOutfitTry (18); }
+	public void ObeyCapTryClick() { commonOutfitTry (19); }
+	public void PokemoncapTryClick() { commonOutfitTry (20); }
+	public void RedScarfhatTryClick() { commonOutfitTry (21); }
+	public void snowwhitebowTryClick() { commonOutfitTry (22); }
+	public void SombreroTryClick() { commonOutfitTry (23); }
+	public void spacemaskTryClick() { commonOutfitTry (24); }
+	public void VikingCapTryClick() { commonOutfitTry (25); }
+
+	public void alladinhatonstewieUseClick() { commonOutfitUse (0); }
+	public void angelhaloUseClick() { commonOutfitUse (1); }
+	public void BirthdayCapUseClick() { commonOutfitUse (2); }
+	public void BlankahairUseClick() { commonOutfitUse (3); }
+	public void BritishpolicehatUseClick() { commonOutfitUse (4); }
+	public void BucketUseClick() { commonOutfitUse (5); }
+	public void ChefhatUseClick() { commonOutfitUse (6); }
+	public void CowBoyHatUseClick() { commonOutfitUse (7); }
+	public void DetectiveHatUseClick() { commonOutfitUse (8); }
+	public void FezHatUseClick() { commonOutfitUse (9); }
+	public void FloweyhatUseClick() { commonOutfitUse (10); }
+	public void GokuhairUseClick() { commonOutfitUse (11); }
+	public void HarleyQuinncapUseClick() { commonOutfitUse (12); }
+	public void IndianajoneshatUseClick() { commonOutfitUse (13); }
+	public void ironmanmaskUseClick() { commonOutfitUse (14); }
+	public void LadygagaUseClick() { commonOutfitUse (15); }
+	public void MBisonHatUseClick() { commonOutfitUse (16); }
+	public void MagnetohelmetUseClick() { commonOutfitUse (17); }
+	public void MystiquehairwithskullUseClick() { commonOutfitUse (18); }
+	public void ObeyCapUseClick() { commonOutfitUse (19); }
+	public void PokemoncapUseClick() { commonOutfitUse (20); }
+	public void RedScarfhatUseClick() { commonOutfitUse (21); }
+	public void snowwhitebowUseClick() { commonOutfitUse (22); }
+	public void SombreroUseClick() { commonOutfitUse (23); }
 }

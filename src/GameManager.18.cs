@@ -41,7 +41,7 @@ public partial class GameManager : MonoBehaviour {
 			PlayerPrefs.SetInt("AtunaCoins",PlayerPrefs.GetInt("AtunaCoins")+1);
 			PlayerPrefs.SetInt("Atuna", 2);
 			PlayerPrefs.SetInt("Atuna2",1);
-			double amount2 = double.Parse(PlayerPrefs.GetString("titanBonus")) + 20;
+			double amount2 = double.Parse(PlayerPrefs.GetString("titanBonus")) + 10;
 			PlayerPrefs.SetString("titanBonus",amount2.ToString());
 			gamePerSecondLabel.text = Calculations(PlayerPrefs.GetString("gamePerSecondValue")) + " Coins/Sec" + " + " + PlayerPrefs.GetString("titanBonus") + " %";
 		}else if(double.Parse(PlayerPrefs.GetString("totalsuns")) >= 4 && PlayerPrefs.GetInt("Atuna3") == 0) {
@@ -101,7 +101,7 @@ public partial class GameManager : MonoBehaviour {
 			titanCoins[0].SetActive(false);
 			PlayerPrefs.SetString("upgradetitansunsDesp0","Max 50% coins / sec");
 		}else{
-			upgradeCoins[0].SetActive(true);
+			titanCoins[0].SetActive(true);
 		}
 		// All four labels read saved keys, so a click that buys nothing still redraws the row from
 		// stored values.
@@ -189,7 +189,7 @@ public partial class GameManager : MonoBehaviour {
 			titanCoins[1].SetActive(false);
 			PlayerPrefs.SetString("upgradetitansunsDesp1","Max 5 Suns");
 		}else{
-			upgradeCoins[1].SetActive(true);
+			titanCoins[1].SetActive(true);
 		}
 		titansCoinlabel[1].text = PlayerPrefs.GetString("upgradetitansuns1");
 		titanDispChange[1].text = PlayerPrefs.GetString("upgradetitansunsDesp1");
@@ -272,7 +272,7 @@ public partial class GameManager : MonoBehaviour {
 			titanCoins[2].SetActive(false);
 			PlayerPrefs.SetString("upgradetitansunsDesp2","Max 20,00,000");
 		}else{
-			upgradeCoins[2].SetActive(true);
+			titanCoins[2].SetActive(true);
 		}
 		titansCoinlabel[2].text = PlayerPrefs.GetString("upgradetitansuns2");
 		titanDispChange[2].text = PlayerPrefs.GetString("upgradetitansunsDesp2");
@@ -356,7 +356,7 @@ public partial class GameManager : MonoBehaviour {
 			titanCoins[3].SetActive(false);
 			PlayerPrefs.SetString("upgradetitansunsDesp3","Max 25 Diamonds / Recreation");
 		}else{
-			upgradeCoins[3].SetActive(true);
+			titanCoins[3].SetActive(true);
 		}
 		titansCoinlabel[3].text = PlayerPrefs.GetString("upgradetitansuns3");
 		titanDispChange[3].text = PlayerPrefs.GetString("upgradetitansunsDesp3");
@@ -421,7 +421,7 @@ public partial class GameManager : MonoBehaviour {
 			titanCoins[4].SetActive(false);
 			PlayerPrefs.SetString("upgradetitansunsDesp4","Max 6 Suns");
 		}else{
-			upgradeCoins[4].SetActive(true);
+			titanCoins[4].SetActive(true);
 		}
 		titansCoinlabel[4].text = PlayerPrefs.GetString("upgradetitansuns4");
 		titanDispChange[4].text = PlayerPrefs.GetString("upgradetitansunsDesp4");

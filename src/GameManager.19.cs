@@ -88,7 +88,7 @@ public partial class GameManager : MonoBehaviour
         }
         else
         {
-            upgradeCoins[5].SetActive(true);
+            titanCoins[5].SetActive(true);
         }
 
 

@@ -366,7 +366,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-        AndroidNotificationConfiguration notifyConfig12days = new AndroidNotificationConfiguration(950400, "Dolphin Evolution", "Dolphin Evolution misses you!", "")
+        AndroidNotificationConfiguration notifyConfig12days = new AndroidNotificationConfiguration(1036800, "Dolphin Evolution", "Dolphin Evolution misses you!", "")
         {
             extraData="",
             groupKey=""

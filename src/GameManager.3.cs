@@ -454,6 +454,22 @@ public partial class GameManager : MonoBehaviour
 				}
 		}
 
+		public void ShopClick ()
+		{
+				speciesUpgradeOutfitShop.SetActive (true);
+				scrollSpecies.SetActive (false);
+				scrollUpgrade.SetActive (false);
+				scrollShop.SetActive (true);
+				scrollOutfit.SetActive (false);
+				tabsActiveDeactive [0].SetActive (true);
+				tabsActiveDeactive [1].SetActive (true);
+				tabsActiveDeactive [2].SetActive (true);
+				tabsActiveDeactive [3].SetActive (false);
+				scrollOutfitPreview.SetActive (false);
+				speciesUpgradeOutfitShopTitans.SetActive (false);
+				speciesUpgradeOutfitShopAlien.SetActive (false);
+		}
+
 
 
 		/// <summary>

@@ -525,6 +525,7 @@ public partial class GameManager : MonoBehaviour
             MusicClips[3].SetActive(false);
             MusicClips[4].SetActive(false);
             bg2Screen.SetActive(true);
+            sunobjectbool = false;
             sunObject.SetActive(false);
 
             sharkScripts();
@@ -1015,9 +1016,5 @@ public partial class GameManager : MonoBehaviour
             }
 
         }
-    }
-    IEnumerator titansActivate(float wait)
-    {
-        yield return new WaitForSeconds(wait);
     }
 }

@@ -581,6 +581,9 @@ public partial class GameManager : MonoBehaviour {
 		alien.name = "1."+(value+1).ToString();
 		alien.transform.GetChild (0).name = "1."+ (value+1).ToString();
 		commonSharpsResetValues ()	;
+		double gameRubiesPerSecondValueDouble = double.Parse (PlayerPrefs.GetString ("gameRubiesPerSecondValue")) + double.Parse (PlayerPrefs.GetString ("alienBenifit" + value));
+		PlayerPrefs.SetString ("gameRubiesPerSecondValue", gameRubiesPerSecondValueDouble.ToString ());
+		gameRubiesPerSecondLabel.text = Calculations (PlayerPrefs.GetString ("gameRubiesPerSecondValue")) + "  Emeralds/Min";
 		PlayerPrefs.SetInt ("alienstats" + value, PlayerPrefs.GetInt ("alienstats" + value) + 1);
 		alienScripts ();
 	}

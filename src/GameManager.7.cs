@@ -1111,7 +1111,7 @@ public partial class GameManager : MonoBehaviour
 
 			// These run on every frame after all merges, so they see this frame's counts.
 			checkSpeciesActiveDeactive ();
-			OutfitItemCheckListUpdate ();
+			OutfitItemCheckList ();
 			tutorialReleated ();
 
 			bool flag83 = PlayerPrefs.GetInt ("PillDelivery1") == 1;

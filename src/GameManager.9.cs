@@ -481,7 +481,7 @@ public partial class GameManager : MonoBehaviour
 		if (PlayerPrefs.GetInt ("Atuna5") == 1 && PlayerPrefs.GetInt ("Ova5") == 1 && PlayerPrefs.GetInt ("Elmera5") == 1 && PlayerPrefs.GetInt ("Odes5") == 1 && PlayerPrefs.GetInt ("Rubus3") == 1 && PlayerPrefs.GetInt ("Sela2") == 1) {
 			PlayerPrefs.SetInt ("achivement25", 1);
 			if (PlayerPrefs.GetInt ("achive25") == 0) {
-				achivementLabel.text = "";
+				achivementLabel.text = "Holy Moly";
 				AchivementPopupOkay.SetActive (true);
 				PlayerPrefs.SetInt ("achive25", 1);
 			}
@@ -794,5 +794,24 @@ public partial class GameManager : MonoBehaviour
 
 
 		CommonSlider ();
+	}
+
+	// Each bar stands at its start position while its world's flag is 0 and 150 lower while it is 1.
+	public void CommonSlider(){
+		if (earthbar.activeSelf) {
+			earthbarTo = new Vector3 (earthbarUp.x, earthbarUp.y - (PlayerPrefs.GetInt ("slider") == 1 ? 150f : 0f), earthbarUp.z);
+		}
+		if (alienbar.activeSelf) {
+			alienbarTo = new Vector3 (alienbarUp.x, alienbarUp.y - (PlayerPrefs.GetInt ("Alienslider") == 1 ? 150f : 0f), alienbarUp.z);
+		}
+		if (titanbar.activeSelf) {
+			titanbarTo = new Vector3 (titanbarUp.x, titanbarUp.y - (PlayerPrefs.GetInt ("Titansslider") == 1 ? 150f : 0f), titanbarUp.z);
+		}
+	}
+
+	void CommonSlidermovement(){
+		earthbar.transform.localPosition = Vector3.MoveTowards (earthbar.transform.localPosition, earthbarTo, 1000f * Time.deltaTime);
+		alienbar.transform.localPosition = Vector3.MoveTowards (alienbar.transform.localPosition, alienbarTo, 1000f * Time.deltaTime);
+		titanbar.transform.localPosition = Vector3.MoveTowards (titanbar.transform.localPosition, titanbarTo, 1000f * Time.deltaTime);
 	}
 }

@@ -3,9 +3,85 @@ using Prime31;
 
 
 public partial class GameManager : MonoBehaviour {
+	public Camera myCamera;
+	public GameObject cam, mainPanel, mainaud, warp;
+	public GameObject icon1, icon2, icon3, icon4, icon5, icon6, icon7, icon8, icon9, icon10, icon11, icon12, icon13, icon14, icon15;
+	public GameObject earth, mars, titans, titansScreen;
+	public GameObject bg1Screen, bg2Screen, bg3Screen, bg4Screen, bgAlien1Screen, bgAlien2Screen;
+	public GameObject earthCoins, marsCoins, sunsCoins, earthBottomButtons, alienBottomButtons, titanBottomButtons;
+	public GameObject earthbar, alienbar, titanbar, gameSlider;
+	public AudioSource audio;
+	public AudioClip[] IngameAudios;
+	public GameObject[] MusicClips;
+	public GameObject musicon, musicoff, soundon, soundoff, settings, menu, stats, achivements, speciesPedia, inlinewebView;
+
+	public UILabel gameCoinLabel, gameDiamondLabel, gameRubiesLabel, gamesSunslabel, gamePerSecondLabel, gameRubiesPerSecondLabel, gameEggCostLabel;
+	public UILabel holynarLevellabel, newNarwhalnameLabel, newTitannameLabel, achivementLabel;
+	public UILabel[] statNames, statValues, achivementName, achivementDisp;
+	public UILabel[] speciesCoinLabel, speciesDiamondLabel, speciesPurchasedLabel, upgradeCoinLabel, upgradeDiamondLabel, upgradeDesplabel;
+	public UILabel[] TitanLabels, titansCoinlabel, titanDispChange, titansName, titansDisp;
+
+	public GameObject[] sharks, aliens, pills, magents, magentsUiSprites;
+	public GameObject box, boxAnimation, eggAnimation, fuse, blast, holyNarwhalStar, sevenDuplicate, thirteenDuplicate, sevenAlienDuplicate;
+	public Shark1[] myScriptObjectsShark1; public Shark2[] myScriptObjectsShark2; public Shark3[] myScriptObjectsShark3;
+	public Shark4[] myScriptObjectsShark4; public Shark5[] myScriptObjectsShark5; public Shark6[] myScriptObjectsShark6;
+	public Shark7[] myScriptObjectsShark7; public Shark8[] myScriptObjectsShark8; public Shark9[] myScriptObjectsShark9;
+	public Shark10[] myScriptObjectsShark10; public Shark11[] myScriptObjectsShark11; public Shark12[] myScriptObjectsShark12;
+	public Shark13[] myScriptObjectsShark13; public Shark14[] myScriptObjectsShark14; public Shark15[] myScriptObjectsShark15;
+	public Shark16[] myScriptObjectsShark16; public Shark17[] myScriptObjectsShark17; public Shark18[] myScriptObjectsShark18;
+	public Alien1[] myScriptObjectsAlien1; public Alien2[] myScriptObjectsAlien2; public Alien3[] myScriptObjectsAlien3;
+	public Alien4[] myScriptObjectsAlien4; public Alien5[] myScriptObjectsAlien5; public Alien6[] myScriptObjectsAlien6;
+	public Alien7[] myScriptObjectsAlien7; public Alien8[] myScriptObjectsAlien8; public Alien9[] myScriptObjectsAlien9;
+	public Alien10[] myScriptObjectsAlien10; public Alien11[] myScriptObjectsAlien11; public Alien12[] myScriptObjectsAlien12;
+
+	public GameObject speciesUpgradeOutfitShop, speciesUpgradeOutfitShopAlien, speciesUpgradeOutfitShopTitans;
+	public GameObject scrollSpecies, scrollUpgrade, scrollShop, scrollOutfit, scrollOutfitPreview, scrollUpgradeAlien, scrollShopAlien, scrollUpgradeTitans, scrollShopTitans;
+	public GameObject[] tabsActiveDeactive, AlientabsActiveDeactive, TitanstabsActiveDeactive, EarthShoptabs, outfitTabsActiveDeactive;
+	public GameObject[] speciesTabitems, upgradeTabitems, upgradeCoins, upgradeDaimond;
+	public GameObject SpeciesObject, alienUpgradeTab, specialFoodCoins, specialFoodDaimond;
+	public GameObject speciesNotifyIcon, upgradeNotifyIcon, alienNotifyIcon, AlienupgradeNotifyIcon, titanNotifyIcon;
+
+	public GameObject outfitBack, outfitNext;
+	public GameObject[] sharkOutfitObjects;
+	public GameObject[] shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits;
+	public GameObject[] shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits;
+
+	public GameObject sharkpediaEarthTabObject, sharkpediaAlienTabObject, sharkpediaAlienTab, sharkpediaEarthBack, sharkpediaEarthNext, sharkpediaMarsBack, sharkpediaMarsNext;
+	public GameObject[] sharkpediaTabs, sharkpediaEarthObjects, sharkpediaAlienObjects;
+	public GameObject[] TitanObjects, titanImageobjects, titanEggObjects, titanCoins, newPopupTitan;
+
+	public GameObject storePopUp, mergePopup, holynarwhalPopup, NewNarwhalPopup, alienNarwhalPopup, NarwhalFullPopUp, NewTitanPopup, TitanPopup, titanSunPopup;
+	public GameObject alienArrivePopup, alienPopupyesNo, submarinePopUp, moreGamesPopup, loadingPopUp, fusionBarPopUp, recreateUniversePopup, AchivementPopupOkay;
+	public GameObject[] newPopupNaewhal, AreaFullpopupSprites, AchivementTick, achivementLocks, stars;
+	public GameObject gamehandboxClick, gamehandspecieswaitclick, gamehandspeciesTitanwaitclick, gamehandtutorialtopurchaseshark, gamehandtutorialtopurchasesharkclose;
+	public GameObject gamehandtutorialtopurchasetitans, gamehandtutorialtopurchasestitanclose, gamehandtutorialtoupgrade, gamehandtutorialupdradeClick;
+
+	public GameObject alienShip, alienShipAlien, alienShipBubble, alienAnimOne, alienAnimTwo, alienAnimOneAlien, alienAnimTwoAlien;
+	public GameObject[] alienSharksActive;
+	public GameObject boxFill, boxObject, pillObject, pillfill, blastParent, Diamond, DiamondMenu, diamondAnimation, sunObject;
+	public GameObject levelIndicatorBar, levelindicatorCoins, fusionBarEffect, earthset1Object, recreateUniverseActive, recreateUniverseDeActive, watchadObject;
+
+	public AudienceNetwork.InterstitialAd interstitialAd;
+	public SpecialFoodTimer sft;
+	public CountDownTimer cdt;
+
+	public int[] GameValue, GameValueAlien;
+	public string[] GameString, GameStringAlien;
+	public string alineWhatShark;
+	public Vector3 vectorBoxPosition;
+	public int timer, timerAlien, adBufferTimer, ingamewaitTime, watchadcount, notifyNum, onedays, threedays, sevendays, twelvedays;
+	public int spawnBoxvalue, spawnPillValue, boxposition, calculatedvalue, atomicFusionTimer, mycount, mycountAlien;
+	public int alienshipCounter, alienShipRandonValue, outfitcount, sharkpediaEarthcount, sharkpediaAliencount;
+	public int MagnetTimerBG1, MagnetTimerBG2, MagnetTimerBG3, magnetCountBg1, magnetCountBg2, magnetCountBg3;
+	public bool alienAcquirShark, alienAcquirSharkAlien, alienShipOnlyOnce, alienshipEffect, alienshipEffectAlien, myvallue, oneTimeSlider, sunobjectbool;
+
+	Vector3 earthbarUp, alienbarUp, titanbarUp, earthbarTo, alienbarTo, titanbarTo;
 
 	// Use this for initialization//
 	void Awake () {
+		earthbarUp = earthbarTo = earthbar.transform.localPosition;
+		alienbarUp = alienbarTo = alienbar.transform.localPosition;
+		titanbarUp = titanbarTo = titanbar.transform.localPosition;
 
 		// Exact match for a 3:4 screen (for example 768x1024). It must be tested before the range
 		// below, which also contains 0.75.

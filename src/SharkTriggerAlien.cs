@@ -1,6 +1,4 @@
 using UnityEngine;
-using Extras;
-using Twyst;
 
 /// <summary>
 /// Trades the chosen creature to the visiting ship when the button is released over it.
@@ -31,10 +29,12 @@ public class SharkTriggerAlien : MonoBehaviour
 			gameObject.GetComponent<TweenScale>().from = new Vector3(1,1,1);
 			gameObject.GetComponent<TweenScale>().to = new Vector3(0,0,0);
 
-			// One creature leaves, so boxcount and shark1 each drop by one. Gems grow by 2000 and
+			// One creature leaves, so its "shark"+name count and its area count ("boxcount" for 1-6,
+			// "boxcount1" for 7-12) each drop by one. Gems grow by 2000 and
 			// are stored as a number string.
-			PlayerPrefs.SetInt ("boxcount", PlayerPrefs.GetInt ("boxcount") -1);
-			PlayerPrefs.SetInt ("shark1", PlayerPrefs.GetInt ("shark1") -1);
+			string areaKey = int.Parse (gameObject.name) <= 6 ? "boxcount" : "boxcount1";
+			PlayerPrefs.SetInt (areaKey, PlayerPrefs.GetInt (areaKey) -1);
+			PlayerPrefs.SetInt ("shark" + gameObject.name, PlayerPrefs.GetInt ("shark" + gameObject.name) -1);
 			double temprubies = double.Parse(PlayerPrefs.GetString("gameRubies")) + 2000;
 			PlayerPrefs.SetString("gameRubies",temprubies.ToString()); 
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
@@ -49,6 +49,7 @@ public class SharkTriggerAlien : MonoBehaviour
 			//achievement count-close encounter
 			//=======================
 			PlayerPrefs.SetInt ("CloseEncounters", PlayerPrefs.GetInt ("CloseEncounters") + 1);
+			PlayerPrefs.SetInt ("totalAbducted", PlayerPrefs.GetInt ("totalAbducted") + 1);
 			
 			//==================================
 			//create shark in alien ship 
