@@ -414,7 +414,7 @@ namespace UnityEngine
 			now = 0; frame = 0; Time.deltaTime = 0f; Time.timeScale = 1f;
 			pointer = new Vector3(); pointerHeld = false; pressed = null;
 			Input.held = Input.down = Input.up = false; Input.mousePosition = new Vector3();
-			Application.OpenedUrls.Clear(); Application.QuitRequested = false;
+			Application.OpenedUrls.Clear(); Application.QuitRequested = false; Random.InitState(0);
 		}
 
 		public static void Frame(float deltaTime)
