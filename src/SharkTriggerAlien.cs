@@ -13,7 +13,8 @@ public class SharkTriggerAlien : MonoBehaviour
 	void Start ()
 	{
 		gm = (GameManager)FindObjectOfType (typeof(GameManager));
-		s1 = (Shark1)FindObjectOfType (typeof(Shark1));
+		// The tier-1 prefab holds the ship's creature copy, so a trade works with no tier-1 shark shown.
+		s1 = gm.sharks [0].transform.GetChild (0).GetComponent<Shark1> ();
 
 	}
 	
