@@ -6,20 +6,6 @@ using Xunit;
 public class EarthJobsTests
 {
 	// A save past the tutorial: the first run seeds it, the given values override it, and the game launches again.
-	static GameManager Launch(params object[] saved)
-	{
-		Setup.Fresh();
-		PlayerPrefs.SetInt("tutorialfinish", 1);
-		PlayerPrefs.SetInt("tutorial", 1);
-		PlayerPrefs.SetInt("boxcount", 0);
-		for (int i = 0; i < saved.Length; i += 2)
-			if (saved[i + 1] is int n)
-				PlayerPrefs.SetInt((string)saved[i], n);
-			else
-				PlayerPrefs.SetString((string)saved[i], (string)saved[i + 1]);
-		return Scene.Build();
-	}
-
 	static int Shown(System.Type creature)
 	{
 		return Object.FindObjectsOfType(creature).Length;
@@ -64,7 +50,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job03_CoinIncomePerSecond()
 	{
-		GameManager gm = Launch("gamePerSecondValue", "1000000", "titanBonus", "50");
+		GameManager gm = Setup.Saved(("gamePerSecondValue", "1000000"), ("titanBonus", "50"));
 		Scene.Wait(1.5f);
 		Assert.Equal("1503000", Scene.Prefs("gameCoins"));
 		Assert.Equal("1.50M", gm.gameCoinLabel.text);
@@ -75,7 +61,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job04_CreaturesDropCoinsOnTheirTank()
 	{
-		Launch("shark1", 1, "boxcount", 1, "doublepoop", 1);
+		Setup.Saved(("shark1", 1), ("boxcount", 1), ("doublepoop", 1));
 		Scene.Wait(4.5f);
 		Assert.Equal("3004", Scene.Prefs("gameCoins"));
 		Assert.True(Scene.Find("1").GetComponent<SharkPoop1>().coins[1].activeSelf);
@@ -87,7 +73,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job05_TapACreatureForABonus()
 	{
-		Launch("shark1", 1, "boxcount", 1, "alien2", 1);
+		Setup.Saved(("shark1", 1), ("boxcount", 1), ("alien2", 1));
 		Scene.Tap(Scene.Find("1"));
 		Assert.Equal("3001", Scene.Prefs("gameCoins"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FastFingers"));
@@ -100,7 +86,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job06_CrateDelivery()
 	{
-		GameManager gm = Launch("NarwhalDeliveryFirstInstance", 1, "NarwhalDelivery", 3);
+		GameManager gm = Setup.Saved(("NarwhalDeliveryFirstInstance", 1), ("NarwhalDelivery", 3), ("boxcount", 0));
 		Scene.Wait(2.5f);
 		Assert.Equal(32f, gm.boxFill.transform.localScale.y);
 		Assert.Null(Scene.Find("box(Clone)"));
@@ -108,7 +94,7 @@ public class EarthJobsTests
 		Assert.NotNull(Scene.Find("box(Clone)"));
 		Assert.Equal(1, PlayerPrefs.GetInt("boxcount"));
 		Assert.Equal(0f, gm.boxFill.transform.localScale.y);
-		Launch("NarwhalDeliveryFirstInstance", 1, "NarwhalDelivery", 3, "boxcount", 16);
+		Setup.Saved(("NarwhalDeliveryFirstInstance", 1), ("NarwhalDelivery", 3), ("boxcount", 16));
 		Scene.Wait(5);
 		Assert.Equal(16, PlayerPrefs.GetInt("boxcount"));
 	}
@@ -129,7 +115,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job08_MergeTwins()
 	{
-		GameManager gm = Launch("shark2", 2, "boxcount", 2);
+		GameManager gm = Setup.Saved(("shark2", 2), ("boxcount", 2));
 		GameObject a = Scene.Find("2"), b = Scene.Find("2", a);
 		Vector3 spot = b.transform.position;
 		Scene.Drag(a, b);
@@ -146,7 +132,7 @@ public class EarthJobsTests
 	[Fact]
 	public void Job09_FusionBarAndAtomicFever()
 	{
-		GameManager gm = Launch("shark1", 4, "boxcount", 4, "levelIndi", 57, "gamePerSecondValue", "10");
+		GameManager gm = Setup.Saved(("shark1", 4), ("boxcount", 4), ("levelIndi", 57), ("gamePerSecondValue", "10"));
 		GameObject a = Scene.Find("1");
 		Scene.Drag(a, Scene.Find("1", a));
 		Assert.Equal(379.9f, gm.levelIndicatorBar.transform.localScale.x, 2);
@@ -172,7 +158,7 @@ public class EarthJobsTests
 		Scene.Click("Shark3CoinsClick");
 		Assert.True(gm.storePopUp.activeSelf);
 		Assert.Equal("2440", Scene.Prefs("gameCoins"));
-		gm = Launch("boxcount", 15, "gameDaimond", "5");
+		gm = Setup.Saved(("boxcount", 15), ("gameDaimond", "5"));
 		Scene.Click("Shark2DaimondClick");
 		Assert.Equal("4", Scene.Prefs("gameDaimond"));
 		Assert.Equal(1, Shown(typeof(Shark2)));
@@ -221,7 +207,7 @@ public class EarthJobsTests
 		Assert.Equal(10, PlayerPrefs.GetInt("NarwhalDelivery"));
 		Assert.Equal("1.00K", gm.upgradeCoinLabel[1].text);
 		Assert.Equal("(10s --> 9s)", gm.upgradeDesplabel[1].text);
-		gm = Launch("NarwhalDeliveryCoins", 6, "gameDaimond", "25");
+		gm = Setup.Saved(("NarwhalDeliveryCoins", 6), ("gameDaimond", "25"));
 		Scene.Click("UpgradeClick");
 		Assert.True(gm.upgradeDaimond[1].activeSelf && !gm.upgradeCoins[1].activeSelf);
 		Scene.Click("NarwhalDeliveryCoinsClick");

@@ -8,12 +8,7 @@ public class RuleTests
 	// A save past the tutorial holding these "key=value" integers, then a launch.
 	static GameManager Launch(string ints)
 	{
-		Setup.Fresh();
-		PlayerPrefs.SetInt("tutorialfinish", 1);
-		PlayerPrefs.SetInt("tutorial", 1);
-		foreach (string s in ints.Split(' '))
-			PlayerPrefs.SetInt(s.Split('=')[0], int.Parse(s.Split('=')[1]));
-		return Scene.Build();
+		return Setup.Saved(ints.Split(' ').Select(s => (s.Split('=')[0], (object)int.Parse(s.Split('=')[1]))).ToArray());
 	}
 
 	static void AssertInts(string ints)

@@ -5,16 +5,6 @@ using Xunit;
 public class ShopAndAlienJobsTests
 {
 	// A save past the tutorial, seeded by a first launch, with the given values; then a relaunch.
-	static GameManager Saved(params (string key, int value)[] values)
-	{
-		Setup.Fresh();
-		PlayerPrefs.SetInt("tutorialfinish", 1);
-		PlayerPrefs.SetInt("tutorial", 1);
-		foreach (var v in values)
-			PlayerPrefs.SetInt(v.key, v.value);
-		return Scene.Build();
-	}
-
 	[Fact]
 	public void Job13_SpecialFoodForTwoHours()
 	{
@@ -44,7 +34,7 @@ public class ShopAndAlienJobsTests
 	[Fact]
 	public void Job14_OutfitsBuyTryWearRemove()
 	{
-		GameManager gm = Saved(("tutorial7", 1), ("shark1", 1), ("shark1Popup", 1), ("shark2Popup", 1),
+		GameManager gm = Setup.Saved(("tutorial7", 1), ("shark1", 1), ("shark1Popup", 1), ("shark2Popup", 1),
 			("sharks1c0", 1), ("sharks2c0", 1), ("sharks3c0", 1), ("sharks4c0", 1), ("sharks5c0", 1));
 		PlayerPrefs.SetString("gameCoins", "60000");
 		GameObject[] worn = Scene.Find("1").GetComponent<Shark1>().outfits;
@@ -105,7 +95,7 @@ public class ShopAndAlienJobsTests
 	[Fact]
 	public void Job16_VideoGivesADiamond()
 	{
-		GameManager gm = Saved();
+		GameManager gm = Setup.Saved();
 		Assert.True(gm.watchadObject.activeSelf);
 		Scene.Click("VideoClick");
 		Assert.Equal("1", Scene.Prefs("gameDaimond"));
@@ -201,7 +191,7 @@ public class ShopAndAlienJobsTests
 	[Fact]
 	public void Job20_AlienShipTrade()
 	{
-		GameManager gm = Saved(("sharkstats12", 1), ("shark1", 1), ("shark2", 1), ("boxcount", 2));
+		GameManager gm = Setup.Saved(("sharkstats12", 1), ("shark1", 1), ("shark2", 1), ("boxcount", 2));
 		Scene.Wait(64);
 		Assert.True(gm.alienShip.activeSelf);
 		Assert.True(gm.alienShipBubble.activeSelf);
@@ -272,7 +262,7 @@ public class ShopAndAlienJobsTests
 	[Fact]
 	public void Job23_MagnetToggleAndSpawn()
 	{
-		GameManager gm = Saved(("shark1", 2), ("boxcount", 2), ("NarwhalMagnetfirstinstance", 1), ("NarwhalMagnetActivate", 1));
+		GameManager gm = Setup.Saved(("shark1", 2), ("boxcount", 2), ("NarwhalMagnetfirstinstance", 1), ("NarwhalMagnetActivate", 1));
 		string[] keys = { "NarwhalMagnetActivate", "BigNarwhalMagnetActivate", "HugeNarwhalMagnetActivate" };
 		for (int i = 0; i < 3; i++) {
 			int was = PlayerPrefs.GetInt(keys[i]);
@@ -291,7 +281,7 @@ public class ShopAndAlienJobsTests
 	[Fact]
 	public void Job24_PillDelivery()
 	{
-		GameManager gm = Saved(("PillDeliveryFirstInstance", 1), ("PillDelivery", 60));
+		GameManager gm = Setup.Saved(("PillDeliveryFirstInstance", 1), ("PillDelivery", 60));
 		Scene.Wait(30.5f);
 		Assert.Equal(30 * 0.8f, gm.pillfill.transform.localScale.y, 3);
 		Assert.Null(Scene.Find("pill"));

@@ -5,18 +5,6 @@ using Xunit;
 public class TitanAndMenuJobsTests
 {
 	// A save past the tutorial: a fresh game's seeded values, the tutorial marked finished, then the given keys.
-	static GameManager Load(params (string key, object value)[] save)
-	{
-		Setup.Fresh();
-		PlayerPrefs.SetInt("tutorialfinish", 1);
-		foreach ((string key, object value) in save)
-			if (value is int i)
-				PlayerPrefs.SetInt(key, i);
-			else
-				PlayerPrefs.SetString(key, (string)value);
-		return Scene.Build();
-	}
-
 	static void Merge(string creature)
 	{
 		GameObject a = Scene.Find(creature);
@@ -26,7 +14,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job25_SubmarineReturnsWhenItsTimeRunsOut()
 	{
-		GameManager gm = Load(("Submarine", 1), ("sysString", DateTime.Now.AddHours(-3).ToBinary().ToString()));
+		GameManager gm = Setup.Saved(("Submarine", 1), ("sysString", DateTime.Now.AddHours(-3).ToBinary().ToString()));
 		Scene.Wait(1.5f);
 		Assert.True(gm.submarinePopUp.activeSelf);
 		Scene.Click("submarineCoolClick");
@@ -38,7 +26,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job26_SunAfterSpecies15LeadsToTheTitans()
 	{
-		GameManager gm = Load(("shark14", 2));
+		GameManager gm = Setup.Saved(("shark14", 2));
 		Scene.Click("Bg3ScreenClick");
 		Scene.Wait(0.2f);
 		Merge("14");
@@ -60,7 +48,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job27_TitanTiersBoughtWithSuns()
 	{
-		GameManager gm = Load(("totalsuns", "3"), ("gamePerSecondValue", "100"));
+		GameManager gm = Setup.Saved(("totalsuns", "3"), ("gamePerSecondValue", "100"));
 		Scene.Click("TitansSpeciesClick");
 		Assert.True(gm.speciesUpgradeOutfitShopTitans.activeSelf);
 		Assert.Equal("?????", gm.titansName[0].text);
@@ -79,7 +67,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job28_RecreateTheUniverse()
 	{
-		GameManager gm = Load(("shark1", 2), ("gameCoins", "9000000"), ("gamePerSecondValue", "50"), ("Ova", 3), ("Elmera", 2), ("Odes", 1));
+		GameManager gm = Setup.Saved(("shark1", 2), ("gameCoins", "9000000"), ("gamePerSecondValue", "50"), ("Ova", 3), ("Elmera", 2), ("Odes", 1));
 		Assert.NotNull(Scene.Find("1"));
 		Scene.Click("recreteUniverseClick");
 		Scene.Click("recreteUniverseNoClick");
@@ -119,7 +107,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job30_AchievementUnlocksAndPaysADiamond()
 	{
-		GameManager gm = Load(("gamePerSecondValue", "1000"));
+		GameManager gm = Setup.Saved(("gamePerSecondValue", "1000"));
 		Scene.Wait(1.1f);
 		Assert.True(gm.AchivementPopupOkay.activeSelf);
 		Assert.Equal("Dolphin Bank", gm.achivementLabel.text);
@@ -140,7 +128,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job31_EncyclopediaPagesThroughKnownSpecies()
 	{
-		GameManager gm = Load(("shark1Popup", 1), ("shark2Popup", 1));
+		GameManager gm = Setup.Saved(("shark1Popup", 1), ("shark2Popup", 1));
 		Scene.Click("speciesPediaClick");
 		Assert.True(gm.speciesPedia.activeSelf);
 		Assert.True(gm.sharkpediaEarthObjects[0].activeSelf);
@@ -159,7 +147,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job32_MenuSettingsMusicAndSound()
 	{
-		GameManager gm = Load(("tutorial7", 1));
+		GameManager gm = Setup.Saved(("tutorial7", 1));
 		Scene.Click("MenuClick");
 		Assert.True(gm.menu.activeSelf);
 		Scene.Click("settingsClick");
@@ -208,7 +196,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job34_ResetWipesTheSaveAndQuits()
 	{
-		Load();
+		Setup.Saved();
 		Scene.Click("Reset");
 		Assert.False(PlayerPrefs.HasKey("gameCoins"));
 		Assert.False(PlayerPrefs.HasKey("tutorialfinish"));
@@ -218,7 +206,7 @@ public class TitanAndMenuJobsTests
 	[Fact]
 	public void Job35_PopupsCloseAndRunTheirFollowUp()
 	{
-		GameManager gm = Load(("shark2", 2), ("sharkstats12", 1), ("totalsuns", "1"));
+		GameManager gm = Setup.Saved(("shark2", 2), ("sharkstats12", 1), ("totalsuns", "1"));
 		Merge("2");
 		Assert.True(gm.NewNarwhalPopup.activeSelf);
 		Scene.Click("NewNarwhalPopupClose");
