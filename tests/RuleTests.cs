@@ -171,7 +171,21 @@ public class RuleTests
 		gm.alienShip.SetActive(true);
 		gm.alineWhatShark = name;
 		Scene.Drag(Scene.Find(name), gm.alienShip);
-		AssertInts(counts + " CloseEncounters=1");
+		AssertInts(counts + " CloseEncounters=1 totalAbducted=1 firstsharkGiven=1");
+	}
+
+	[Fact]
+	public void Job20_FinalAlienSoldToTheAlienWorldsShip()
+	{
+		GameManager gm = Launch("alien12=1 aliencount1=1");
+		Scene.Click("marsClick");
+		Scene.Click("BgAlien2ScreenClick");
+		Scene.Wait(1);
+		Assert.True(gm.alienShipAlien.activeSelf);
+		Scene.Drag(Scene.Find("1.12"), gm.alienShipAlien);
+		AssertInts("alien12=0 aliencount1=0 UFOlogist=1");
+		Scene.Wait(3);
+		Assert.Null(Scene.Find("1.12"));
 	}
 
 	[Fact]

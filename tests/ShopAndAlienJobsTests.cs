@@ -226,6 +226,8 @@ public class ShopAndAlienJobsTests
 		Assert.Null(Scene.Find("eggAnimation(Clone)"));
 		Assert.Equal(1, PlayerPrefs.GetInt("alien1"));
 		Assert.NotNull(Scene.Find("1.1"));
+		Assert.Equal("1.9", Scene.Prefs("gameRubiesPerSecondValue"));
+		Assert.Equal("1.9  Emeralds/Min", gm.gameRubiesPerSecondLabel.text);
 	}
 
 	[Fact]
