@@ -777,10 +777,17 @@ public partial class GameManager : MonoBehaviour {
 
 	}
 
+	// shark{k+1}Outfits, paired with sharkOutfitObjects[k].
+	GameObject[][] sharkOutfitLists {
+		get {
+			return new GameObject[][] { shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits,
+				shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits };
+		}
+	}
+
 	void commonOutfitTry(int slot)
 	{
-		GameObject[][] outfits = { shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits,
-			shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits };
+		GameObject[][] outfits = sharkOutfitLists;
 		for (int k = 0; k < outfits.Length; k++) {
 			if (sharkOutfitObjects [k].activeSelf) {
 				for (int i = 0; i < outfits [k].Length; i++) {
@@ -793,8 +800,7 @@ public partial class GameManager : MonoBehaviour {
 
 	void commonOutfitUse(int slot)
 	{
-		GameObject[][] outfits = { shark1Outfits, shark2Outfits, shark3Outfits, shark4Outfits, shark5Outfits, shark6Outfits, shark7Outfits, shark8Outfits, shark9Outfits,
-			shark10Outfits, shark11Outfits, shark12Outfits, shark13Outfits, shark14Outfits, shark15Outfits, shark16Outfits, shark17Outfits, shark18Outfits };
+		GameObject[][] outfits = sharkOutfitLists;
 		for (int k = 0; k < outfits.Length; k++) {
 			if (sharkOutfitObjects [k].activeSelf) {
 				for (int i = 0; i < outfits [k].Length; i++) {
