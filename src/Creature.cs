@@ -1,17 +1,20 @@
 using UnityEngine;
 
 /// <summary>
-/// The part Shark1..18 and Alien1..12 share, on each creature's child 0. Released (the button
-/// coming up) while it touches its twin, a creature adds 1 to its tier's merge counter, once, so a
-/// pair makes 2 and GameManager.Update merges them at the spot it leaves in vectorBoxPosition.
-/// Where Update only opens a popup, the pair stays, and parting clears the counters so the popup
-/// can be closed.
+/// The part Shark1..18 and Alien1..12 share, on each creature's child 0. Released by the finger
+/// while it touches its twin, a creature makes its tier's merge counter 2, once, and the pair goes,
+/// so GameManager.Update merges them at the spot it leaves in vectorBoxPosition. Where Update only
+/// opens a popup, the pair stays, and the counter is cleared the frame after, once Update has read
+/// it, so each release opens the popup once.
 /// </summary>
 public abstract class Creature : MonoBehaviour
 {
 	protected GameManager gm;
 
 	bool counted;
+
+	// True from the finger letting this creature go to the end of that frame.
+	bool released;
 
 	// The counter Update merges on, spelled as it reads it.
 	protected abstract string valueKey { get; }
@@ -23,16 +26,33 @@ public abstract class Creature : MonoBehaviour
 		gm = (GameManager)FindObjectOfType (typeof(GameManager));
 	}
 
+	void OnMouseUp ()
+	{
+		released = true;
+	}
+
+	void LateUpdate ()
+	{
+		released = false;
+	}
+
 	protected void OnTriggerStay (Collider other)
 	{
-		if (Input.GetMouseButtonUp (0) && other.gameObject.name == gameObject.name && !counted) {
+		if (other.gameObject.name != gameObject.name) {
+			return;
+		}
+		if (released && !counted) {
 			counted = true;
-			PlayerPrefs.SetInt (valueKey, PlayerPrefs.GetInt (valueKey) + 1);
+			PlayerPrefs.SetInt (valueKey, PlayerPrefs.GetInt (valueKey) + 2);
 			gm.vectorBoxPosition = transform.localPosition;
 			Acquired ();
 			if (!pairStays) {
 				Destroy (transform.parent.gameObject);
+				Destroy (other.transform.parent.gameObject);
 			}
+		} else if (counted && !released) {
+			counted = false;
+			gm.commonSharpsResetValues ();
 		}
 	}
 

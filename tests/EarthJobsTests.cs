@@ -61,13 +61,13 @@ public class EarthJobsTests
 	[Fact]
 	public void Job04_CreaturesDropCoinsOnTheirTank()
 	{
-		Setup.Saved(("shark1", 1), ("boxcount", 1), ("doublepoop", 1));
+		Setup.Saved(("shark1", 1), ("shark2", 1), ("boxcount", 2), ("doublepoop", 1));
 		Scene.Wait(4.5f);
-		Assert.Equal("3004", Scene.Prefs("gameCoins"));
+		Assert.Equal("3008", Scene.Prefs("gameCoins"));
 		Assert.True(Scene.Find("1").GetComponent<SharkPoop1>().coins[1].activeSelf);
 		Scene.Click("Bg2ScreenClick");
 		Scene.Wait(5);
-		Assert.Equal("3004", Scene.Prefs("gameCoins"));
+		Assert.Equal("3008", Scene.Prefs("gameCoins"));
 	}
 
 	[Fact]
@@ -115,15 +115,20 @@ public class EarthJobsTests
 	[Fact]
 	public void Job08_MergeTwins()
 	{
-		GameManager gm = Setup.Saved(("shark2", 2), ("boxcount", 2));
-		GameObject a = Scene.Find("2"), b = Scene.Find("2", a);
+		GameManager gm = Setup.Saved(("shark1", 1), ("shark2", 2), ("boxcount", 3));
+		GameObject a = Scene.Find("2"), b = Scene.Find("2", a), other = Scene.Find("1");
+		// Twins that touch stay apart when the finger lets go of something else.
+		b.transform.position = a.transform.position;
+		other.transform.position = a.transform.position + new Vector3(300, 0, 0);
+		Scene.Tap(other);
+		Assert.Equal(2, Shown(typeof(Shark2)));
 		Vector3 spot = b.transform.position;
 		Scene.Drag(a, b);
 		Assert.Equal(0, Shown(typeof(Shark2)));
 		Vector3 d = Scene.Find("3").transform.position - spot;
 		Assert.True(d.x * d.x + d.y * d.y < 50 * 50);
 		Assert.Equal(1, PlayerPrefs.GetInt("shark3"));
-		Assert.Equal(1, PlayerPrefs.GetInt("boxcount"));
+		Assert.Equal(2, PlayerPrefs.GetInt("boxcount"));
 		Assert.Equal(1, PlayerPrefs.GetInt("totalmerge"));
 		Assert.True(gm.NewNarwhalPopup.activeSelf && gm.newPopupNaewhal[2].activeSelf);
 		Assert.Equal("Blue Fin", gm.newNarwhalnameLabel.text);

@@ -36,6 +36,33 @@ public class RuleTests
 		Assert.Equal(left, Bodies(name));
 	}
 
+	[Fact]
+	public void Job08_FullAreaPopupOpensOncePerRelease()
+	{
+		GameManager gm = Launch("shark6=2 boxcount=2 boxcount1=16");
+		GameObject a = Scene.Find("6");
+		Scene.Drag(a, Scene.Find("6", a));
+		Assert.True(gm.NarwhalFullPopUp.activeSelf);
+		Scene.Click("NarwhalFullPopUpclose");
+		Scene.Wait(0.5f);
+		Assert.False(gm.NarwhalFullPopUp.activeSelf);
+		Scene.Drag(a, Scene.Find("6", a));
+		Assert.True(gm.NarwhalFullPopUp.activeSelf);
+	}
+
+	[Fact]
+	public void Job21_HatchedTierIsDiscovered()
+	{
+		Launch("AlienEggQuality=11");
+		Scene.Click("marsClick");
+		Scene.Wait(1.1f);
+		Scene.Click("eggBtnClick");
+		Scene.Wait(10);
+		int tier = Enumerable.Range(1, 12).Single(n => PlayerPrefs.GetInt("alien" + n) == 1);
+		Assert.Equal(1, PlayerPrefs.GetInt("alien" + tier + "Popup"));
+		Assert.Equal(tier == 1 ? 1 : 0, PlayerPrefs.GetInt("alien1Popup"));
+	}
+
 	[Theory]
 	[InlineData("alladinhatonstewieClick", 0)]
 	[InlineData("angelhaloClick", 1)]
