@@ -26,7 +26,6 @@ public class AlienPoop11 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		gm = (GameManager) FindObjectOfType(typeof(GameManager));
-		InvokeRepeating("pooptime",1f,1f);
 	}
 	
 	/// <summary>

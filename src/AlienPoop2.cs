@@ -25,7 +25,6 @@ public class AlienPoop2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		gm = (GameManager) FindObjectOfType(typeof(GameManager));
-		InvokeRepeating("pooptime",1f,1f);
 	}
 	
 	/// <summary>

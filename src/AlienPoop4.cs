@@ -24,7 +24,6 @@ public class AlienPoop4 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		gm = (GameManager) FindObjectOfType(typeof(GameManager));
-		InvokeRepeating("pooptime",1f,1f);
 	}
 	
 	/// <summary>

@@ -23,7 +23,6 @@ public class AlienPoop5 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)FindObjectOfType(typeof(GameManager));
-        InvokeRepeating("pooptime", 1f, 1f);
     }
     void pooptime()
     {

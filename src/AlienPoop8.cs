@@ -22,7 +22,6 @@ public class AlienPoop8 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)FindObjectOfType(typeof(GameManager));
-        InvokeRepeating("pooptime", 1f, 1f);
     }
     void pooptime()
     {

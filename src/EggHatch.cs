@@ -25,7 +25,7 @@ public class EggHatch : MonoBehaviour
 			gm.vectorBoxPosition = pos;
 			int alien = Random.Range (0, PlayerPrefs.GetInt ("AlienEggQuality") + 1) + 1;
 			PlayerPrefs.SetInt ("alien" + alien, PlayerPrefs.GetInt ("alien" + alien) + 1);
-			PlayerPrefs.SetInt ("alien1Popup", 1);
+			PlayerPrefs.SetInt ("alien" + alien + "Popup", 1);
 			Destroy (gameObject);
 		}
 	}

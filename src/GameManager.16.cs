@@ -862,6 +862,11 @@ public partial class GameManager : MonoBehaviour
 		PlayerPrefs.SetInt("stars", 0);
 
 		PlayerPrefs.SetString("gamePerSecondValue", "0");
+		if (PlayerPrefs.GetInt("Atuna1") == 1) {
+			gamePerSecondLabel.text = Calculations(PlayerPrefs.GetString("gamePerSecondValue")) + " Coins/Sec" + " + " + PlayerPrefs.GetString("titanBonus") + " %";
+		} else {
+			gamePerSecondLabel.text = Calculations(PlayerPrefs.GetString("gamePerSecondValue")) + " Coins/Sec";
+		}
 
 
 		// FindObjectsOfTypeAll also returns inactive objects and objects not in the scene. Every

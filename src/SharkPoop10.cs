@@ -28,9 +28,6 @@ public class SharkPoop10 : MonoBehaviour
 	private void Start()
 	{
 		gm = (GameManager)FindObjectOfType(typeof(GameManager));
-		// This starts the timer at once, and Update starts a second repeating call when the second
-		// tank shows, so the count can advance twice per second.
-		InvokeRepeating ("pooptime", 1f, 1f);
 	}
 
 	private void pooptime()

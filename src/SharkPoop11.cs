@@ -28,9 +28,6 @@ public class SharkPoop11 : MonoBehaviour
 	private void Start()
 	{
 		gm = (GameManager)FindObjectOfType(typeof(GameManager));
-		// Started here and again from Update once the second tank shows, so two repeating calls
-		// can overlap until they are cancelled.
-		InvokeRepeating ("pooptime", 1f, 1f);
 	}
 
 	private void pooptime()

@@ -30,9 +30,6 @@ public class SharkPoop12 : MonoBehaviour
 	private void Start()
 	{
 		gm = (GameManager)FindObjectOfType(typeof(GameManager));
-		// Runs from scene start as well as from Update, so the tick rate can double until another
-		// tank cancels both.
-		InvokeRepeating ("pooptime", 1f, 1f);
 	}
 
 	private void pooptime()

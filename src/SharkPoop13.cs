@@ -27,9 +27,6 @@ public class SharkPoop13 : MonoBehaviour
 	private void Start()
 	{
 		gm = (GameManager)FindObjectOfType(typeof(GameManager));
-		// Also started by Update when the third tank shows, so two repeating calls can run at once
-		// until cancelled.
-		InvokeRepeating ("pooptime", 1f, 1f);
 	}
 
 	private void pooptime()

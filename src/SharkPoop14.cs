@@ -33,9 +33,6 @@ public class SharkPoop14 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)FindObjectOfType(typeof(GameManager));
-
-        // Runs pooptime once per second, starting one second after Start.
-        InvokeRepeating("pooptime", 1, 1);
     }
 
     void pooptime()

@@ -25,8 +25,6 @@ public class SharkPoop16 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)FindObjectOfType(typeof(GameManager));
-
-        InvokeRepeating("pooptime", 1, 1);
     }
 
     void pooptime()

@@ -23,9 +23,6 @@ public class SharkPoop2 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)GameObject.FindObjectOfType(typeof(GameManager));
-        // Starts the one-second tick; Update restarts it after it has been cancelled for another
-        // habitat.
-        InvokeRepeating("pooptime", 1f, 1f);
     }
 
     /// <summary>

@@ -23,8 +23,6 @@ public class SharkPoop3 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)GameObject.FindObjectOfType(typeof(GameManager));
-        // One-second tick; Update restarts it after another habitat cancels it.
-        InvokeRepeating("pooptime", 1f, 1f);
     }
 
     /// <summary>

@@ -22,8 +22,6 @@ public class SharkPoop5 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)GameObject.FindObjectOfType(typeof(GameManager));
-        // One-second tick, resumed by Update after a habitat switch cancels it.
-        InvokeRepeating("pooptime", 1f, 1f);
     }
 
     /// <summary>

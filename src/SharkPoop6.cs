@@ -23,8 +23,6 @@ public class SharkPoop6 : MonoBehaviour
     void Start()
     {
         gm = (GameManager)GameObject.FindObjectOfType(typeof(GameManager));
-        // One-second tick; Update restarts it after a habitat switch cancels it.
-        InvokeRepeating("pooptime", 1f, 1f);
     }
 
     /// <summary>

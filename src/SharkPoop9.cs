@@ -23,7 +23,6 @@ public class SharkPoop9 : MonoBehaviour
 	void Start ()
 	{
 		gm = (GameManager)FindObjectOfType (typeof(GameManager));
-		InvokeRepeating ("pooptime", 1, 1);
 	}
 
 	//==================================

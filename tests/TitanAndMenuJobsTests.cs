@@ -84,6 +84,7 @@ public class TitanAndMenuJobsTests
 		Assert.Equal("4", Scene.Prefs("totalsuns"));
 		Assert.Equal("10", Scene.Prefs("gameDaimond"));
 		Assert.Equal("0", Scene.Prefs("gamePerSecondValue"));
+		Assert.Equal("0 Coins/Sec", gm.gamePerSecondLabel.text);
 		Assert.Equal("1", Scene.Prefs("totalrecreation"));
 	}
 
