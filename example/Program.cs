@@ -2,6 +2,7 @@
 // dotnet run --project example -- wait 5 show tap 'box(Clone)' drag 1 1 click SpeciesClick prefs gameCoins
 // The save is kept in game.prefs in the current directory ($GAME_PREFS if set); delete it to start afresh.
 using System;
+using Prime31;
 using UnityEngine;
 
 static class Program
@@ -10,6 +11,7 @@ static class Program
 	{
 		PlayerPrefs.Load(Environment.GetEnvironmentVariable("GAME_PREFS") ?? "game.prefs");
 		Scene.Build();
+		int opened = 0;
 		for (int i = 0; i < args.Length; i++) {
 			string command = args[i];
 			GameObject a, b;
@@ -42,6 +44,18 @@ static class Program
 				break;
 			default:
 				Console.WriteLine(command + ": unknown (wait N, tap NAME, drag A B, click METHOD, prefs KEY, show)");
+				break;
+			}
+			// The pages the game opened, each once, as a phone opens them.
+			for (; opened < Application.OpenedUrls.Count; opened++)
+				Console.WriteLine("page opened: " + Application.OpenedUrls[opened]);
+			if (EtceteraAndroid.reviewPageOpened) {
+				Console.WriteLine("page opened: the store's review page");
+				EtceteraAndroid.reviewPageOpened = false;
+			}
+			// A phone ends the game when it asks to quit: the save is written and nothing more is played.
+			if (Application.QuitRequested) {
+				Console.WriteLine("the game quit");
 				break;
 			}
 		}
