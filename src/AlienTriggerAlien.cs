@@ -8,6 +8,10 @@ public class AlienTriggerAlien : MonoBehaviour
 {
 	bool mouseOnce;
 
+	// 2 when the button is released; each physics step counts it down, so the first step after
+	// the release sees 1 even where a frame has no step.
+	int released;
+
 	GameManager gm;
 
 	void Start ()
@@ -15,10 +19,24 @@ public class AlienTriggerAlien : MonoBehaviour
 		gm = (GameManager)FindObjectOfType (typeof(GameManager));
 	}
 
+	void Update ()
+	{
+		if (Input.GetMouseButtonUp (0)) {
+			released = 2;
+		}
+	}
+
+	void FixedUpdate ()
+	{
+		if (released > 0) {
+			released--;
+		}
+	}
+
 	void OnTriggerStay(Collider other)
 	{
 		// "1.12" is the name commonAlienInstantiate gives the final tier.
-		if (Input.GetMouseButtonUp (0) && other.gameObject == gm.alienShipAlien && gameObject.name == "1.12" && !mouseOnce) {
+		if (released == 1 && other.gameObject == gm.alienShipAlien && gameObject.name == "1.12" && !mouseOnce) {
 			Destroy(gameObject.GetComponent<Shark1Movement>());
 
 			gameObject.AddComponent<TweenScale>();

@@ -13,8 +13,9 @@ public abstract class Creature : MonoBehaviour
 
 	bool counted;
 
-	// True from the finger letting this creature go to the end of that frame.
-	bool released;
+	// 2 when the finger lets this creature go; each physics step counts it down, so the first
+	// step after the release sees 1, as trigger contacts come before the finger's messages.
+	int released;
 
 	// The counter Update merges on, spelled as it reads it.
 	protected abstract string valueKey { get; }
@@ -28,12 +29,14 @@ public abstract class Creature : MonoBehaviour
 
 	void OnMouseUp ()
 	{
-		released = true;
+		released = 2;
 	}
 
-	void LateUpdate ()
+	void FixedUpdate ()
 	{
-		released = false;
+		if (released > 0) {
+			released--;
+		}
 	}
 
 	protected void OnTriggerStay (Collider other)
@@ -41,7 +44,7 @@ public abstract class Creature : MonoBehaviour
 		if (other.gameObject.name != gameObject.name) {
 			return;
 		}
-		if (released && !counted) {
+		if (released == 1 && !counted) {
 			counted = true;
 			PlayerPrefs.SetInt (valueKey, PlayerPrefs.GetInt (valueKey) + 2);
 			gm.vectorBoxPosition = transform.localPosition;
@@ -50,7 +53,7 @@ public abstract class Creature : MonoBehaviour
 				Destroy (transform.parent.gameObject);
 				Destroy (other.transform.parent.gameObject);
 			}
-		} else if (counted && !released) {
+		} else if (counted && released == 0) {
 			counted = false;
 			gm.commonSharpsResetValues ();
 		}

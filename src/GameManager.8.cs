@@ -485,6 +485,12 @@ public partial class GameManager : MonoBehaviour {
     /// </summary>
     public string Calculations(string givenValue)
     {
+        // From 10^17 up a double is written in exponent form ("1.5E+17"), so it is spelled out in
+        // whole digits before they are counted.
+        if (givenValue.Contains("E"))
+        {
+            givenValue = double.Parse(givenValue).ToString("F0");
+        }
         // Any fractional part is ignored when counting, so "1234.9" counts as 4 digits, the same
         // as "1234".
         if (!givenValue.Contains("."))

@@ -6,6 +6,10 @@ using UnityEngine;
 public class SharkTriggerAlien : MonoBehaviour
 {
 	bool mouseOnce;
+
+	// 2 when the button is released; each physics step counts it down, so the first step after
+	// the release sees 1 even where a frame has no step.
+	int released;
 		
 	GameManager gm;
 	Shark1 s1;
@@ -18,11 +22,25 @@ public class SharkTriggerAlien : MonoBehaviour
 
 	}
 	
+	void Update ()
+	{
+		if (Input.GetMouseButtonUp (0)) {
+			released = 2;
+		}
+	}
+
+	void FixedUpdate ()
+	{
+		if (released > 0) {
+			released--;
+		}
+	}
+
 	void OnTriggerStay(Collider other)
 	{
 		// Only the creature named in alineWhatShark trades. mouseOnce blocks a repeat trade during
 		// the two seconds before the parent is destroyed.
-		if (Input.GetMouseButtonUp (0) && other.gameObject.tag == "alienship" && gameObject.name == gm.alineWhatShark && !mouseOnce) {
+		if (released == 1 && other.gameObject.tag == "alienship" && gameObject.name == gm.alineWhatShark && !mouseOnce) {
 			// Remove movement first so it cannot fight the shrink tween.
 			Destroy(gameObject.GetComponent<Shark1Movement>());
 

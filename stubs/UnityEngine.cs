@@ -428,6 +428,14 @@ namespace UnityEngine
 			Input.held = pointerHeld;
 			Input.mousePosition = pointer;
 
+			foreach (MonoBehaviour mb in behaviours.ToArray())
+				if (!mb.started && mb.awoken && Live(mb)) { mb.started = true; Call(mb, "Start"); }
+			// As in the engine, a physics step (FixedUpdate, then trigger contacts) comes before the
+			// finger's messages and Update; here every frame has one step.
+			foreach (MonoBehaviour mb in behaviours.ToArray())
+				if (mb.started && Live(mb)) Call(mb, "FixedUpdate");
+			Triggers();
+
 			if (Input.down)
 			{
 				pressed = HitTest(pointer);
@@ -442,11 +450,7 @@ namespace UnityEngine
 			else if (Input.held && pressed != null) SendAll(pressed.go, "OnMouseDrag", null);
 
 			foreach (MonoBehaviour mb in behaviours.ToArray())
-				if (!mb.started && mb.awoken && Live(mb)) { mb.started = true; Call(mb, "Start"); }
-			foreach (MonoBehaviour mb in behaviours.ToArray())
 				if (mb.started && Live(mb)) Call(mb, "Update");
-
-			Triggers();
 
 			while (true)
 			{

@@ -56,6 +56,9 @@ public class EarthJobsTests
 		Assert.Equal("1.50M", gm.gameCoinLabel.text);
 		Assert.Equal(1, PlayerPrefs.GetInt("achivement1") * PlayerPrefs.GetInt("achivement2") * PlayerPrefs.GetInt("achivement3"));
 		Assert.True(gm.AchivementPopupOkay.activeSelf);
+		PlayerPrefs.SetString("gameCoins", "100000000000000000");
+		Scene.Wait(1);
+		Assert.Equal("100MB", gm.gameCoinLabel.text);
 	}
 
 	[Fact]
