@@ -311,7 +311,7 @@ public partial class GameManager : MonoBehaviour
 	{
 		 				waitForBurst = true;
 		yield return new WaitForSeconds(0.3f); 
-		var myObject = Instantiate(eggAnimation,transform.position,Quaternion.identity) as GameObject;
+		var myObject = Instantiate(eggAnimation,transform.position,Quaternion.identity);
 
 		myObject.transform.parent = bgAlien1Screen.transform;
 		myObject.transform.localScale = new Vector3(1,1,1);
@@ -576,7 +576,7 @@ public partial class GameManager : MonoBehaviour
 				MagnetTimerBG1++;
 				if(MagnetTimerBG1 >= PlayerPrefs.GetInt("NarwhalMagnet") && magnetCountBg1==0)
 				{
-					var myObject = Instantiate(magents[0],transform.position,Quaternion.identity) as GameObject;
+					var myObject = Instantiate(magents[0],transform.position,Quaternion.identity);
 					myObject.transform.parent = bg1Screen.transform;
 					myObject.transform.localScale = new Vector3(1,1,1);
 					myObject.transform.localPosition = new Vector3(Random.Range(-240,240),Random.Range(-160,250),0);
@@ -598,7 +598,7 @@ public partial class GameManager : MonoBehaviour
 				MagnetTimerBG2++;
 				if(MagnetTimerBG2>=PlayerPrefs.GetInt("BigNarwhalMagnet") && magnetCountBg2==0)
 				{
-					var myObject = Instantiate(magents[1],transform.position,Quaternion.identity) as GameObject;
+					var myObject = Instantiate(magents[1],transform.position,Quaternion.identity);
 					myObject.transform.parent = bg2Screen.transform;
 					myObject.transform.localScale = new Vector3(1,1,1);
 					myObject.transform.localPosition = new Vector3(Random.Range(-240,240),Random.Range(-160,250),0);
@@ -620,7 +620,7 @@ public partial class GameManager : MonoBehaviour
  				MagnetTimerBG3++;
 				if(MagnetTimerBG3>=PlayerPrefs.GetInt("HugeNarwhalMagnet") && magnetCountBg3==0)
 				{
-					var myObject = Instantiate(magents[2],transform.position,Quaternion.identity) as GameObject;
+					var myObject = Instantiate(magents[2],transform.position,Quaternion.identity);
 					myObject.transform.parent = bg3Screen.transform;
 					myObject.transform.localScale = new Vector3(1,1,1);
 					myObject.transform.localPosition = new Vector3(Random.Range(-240,240),Random.Range(-160,250),0);

@@ -236,7 +236,7 @@ public partial class GameManager : MonoBehaviour
         for (int i = 0; i < (PlayerPrefs.GetInt("boxcount") - PlayerPrefs.GetInt("boxCountInst")); i++)
         {
             GameObject obj;
-            obj = (Instantiate(box, transform.position, Quaternion.identity) as GameObject);
+            obj = Instantiate(box, transform.position, Quaternion.identity);
             obj.transform.parent = bg1Screen.transform;
 			obj.transform.localScale = new Vector3(1, 1, 1);
             obj.transform.localPosition = new Vector3(UnityEngine.Random.Range(-325, 325), UnityEngine.Random.Range(-170, 250), 0);
@@ -259,7 +259,7 @@ public partial class GameManager : MonoBehaviour
         {
 
             GameObject obj;
-            obj = (Instantiate(box, transform.position, Quaternion.identity) as GameObject);
+            obj = Instantiate(box, transform.position, Quaternion.identity);
             obj.transform.parent = bg1Screen.transform;
             obj.transform.localScale = new Vector3(1, 1, 1);
 
@@ -746,7 +746,7 @@ public partial class GameManager : MonoBehaviour
     public void blastEffect()
     {
         GameObject obj;
-        obj = (Instantiate(blast, transform.position, Quaternion.identity) as GameObject);
+        obj = Instantiate(blast, transform.position, Quaternion.identity);
         obj.transform.parent = blastParent.transform;
         obj.transform.localScale = new Vector3(1, 1, 1);
         obj.transform.localPosition = new Vector3(0, 0, 0);

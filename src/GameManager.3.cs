@@ -589,7 +589,7 @@ public partial class GameManager : MonoBehaviour
 								// The clone is created at this object's position, then reparented
 								// to the area screen and reset to unit scale. Reparenting alone
 								// would keep the prefab's world scale.
-								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity) as GameObject;
+								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity);
 								actualShark.transform.parent = bg1Screen.transform;
 								actualShark.transform.localScale = new Vector3 (1f, 1f, 1f);
 
@@ -599,7 +599,7 @@ public partial class GameManager : MonoBehaviour
 								// -130..224. The int Random.Range excludes the upper bound.
 								if (PlayerPrefs.GetInt ("tutorial4") == 1) {
 				
-										actualShark.transform.GetChild (0).localPosition = new Vector3 ((float)UnityEngine.Random.Range (-215, 230), (float)UnityEngine.Random.Range (-130, 225), 0);
+										actualShark.transform.GetChild (0).localPosition = new Vector3 (UnityEngine.Random.Range (-215, 230), UnityEngine.Random.Range (-130, 225), 0);
 								} else {
 										actualShark.transform.GetChild (0).localPosition = new Vector3 (0, 0, 0);
 								}
@@ -658,13 +658,13 @@ public partial class GameManager : MonoBehaviour
 				
 
 								
-								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity) as GameObject;
+								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity);
 								// The middle area always places randomly, with no tutorial check,
 								// unlike the first area.
 								actualShark.transform.parent = bg2Screen.transform;
 								actualShark.transform.localScale = new Vector3 (1f, 1f, 1f); 
 								
-								actualShark.transform.GetChild (0).localPosition = new Vector3 ((float)UnityEngine.Random.Range (-215, 230), (float)UnityEngine.Random.Range (-130, 225), 0);
+								actualShark.transform.GetChild (0).localPosition = new Vector3 (UnityEngine.Random.Range (-215, 230), UnityEngine.Random.Range (-130, 225), 0);
 								
 								
 								actualShark.name = (value + 1).ToString ();
@@ -711,11 +711,11 @@ public partial class GameManager : MonoBehaviour
 				
 
 								
-								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity) as GameObject;
+								GameObject actualShark = Instantiate (sharks [value], transform.position, Quaternion.identity);
 								actualShark.transform.parent = bg3Screen.transform;
 								actualShark.transform.localScale = new Vector3 (1f, 1f, 1f); 
 								
-								actualShark.transform.GetChild (0).localPosition = new Vector3 ((float)UnityEngine.Random.Range (-215, 230), (float)UnityEngine.Random.Range (-130, 225), 0);
+								actualShark.transform.GetChild (0).localPosition = new Vector3 (UnityEngine.Random.Range (-215, 230), UnityEngine.Random.Range (-130, 225), 0);
 								
 								
 								actualShark.name = (value + 1).ToString ();

@@ -6,7 +6,7 @@ public partial class GameManager : MonoBehaviour {
   private void commonLevelfusionbar(int fusevalue) {
     // Spawns a fuse on the screen that owns the creature's tier and advances the persistent
     // counter by one. Every call moves the bar one step.
-    GameObject FuseInstance = Instantiate(fuse, transform.position, Quaternion.identity) as GameObject;
+    GameObject FuseInstance = Instantiate(fuse, transform.position, Quaternion.identity);
 
     // Tiers 0–5, 6–11 and 12–17 map to the three screens. For any other value no branch applies
     // and the instance keeps the parent Instantiate gave it.
@@ -180,7 +180,7 @@ public partial class GameManager : MonoBehaviour {
   private void commonLevelfusionbarAlien(int fusevalue) {
     // This only places the fuse on one of the two alien screens by tier (0–5, 6–11). It does not
     // touch the counter, the bar or the fever flags, and tiers above 11 stay unparented.
-    GameObject FuseInstance = Instantiate(fuse, transform.position, Quaternion.identity) as GameObject;
+    GameObject FuseInstance = Instantiate(fuse, transform.position, Quaternion.identity);
 
     if (fusevalue >= 0 && fusevalue <= 5) {
       FuseInstance.transform.parent = bgAlien1Screen.transform;

@@ -1,5 +1,3 @@
-using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,15 +9,11 @@ public partial class GameManager : MonoBehaviour
 		{
 			// When the warp animation has finished, its object is hidden and the animation paused
 			// so it does not restart.
-			bool flag = !warp.GetComponent<UI2DSpriteAnimation> ().isPlaying;
-
-			if (flag)
+			if (!warp.GetComponent<UI2DSpriteAnimation> ().isPlaying)
 			{
 				warp.gameObject.SetActive(false);
 				warp.GetComponent<UI2DSpriteAnimation> ().Pause ();
 			}
-
-			bool alienAcquirShark = this.alienAcquirShark;
 
 			// sharkScripts runs on every frame while the flag is set. This method never clears the
 			// flag.
@@ -28,8 +22,6 @@ public partial class GameManager : MonoBehaviour
 				sharkScripts();
 			}
 
-			bool alienAcquirSharkAlien = this.alienAcquirSharkAlien;
-
 			if (alienAcquirSharkAlien)
 			{
 				alienScripts();
@@ -37,9 +29,7 @@ public partial class GameManager : MonoBehaviour
 
 			// A tap counts only while every listed popup, shop and panel is closed. A new popup
 			// must be added to this condition, or taps on it would also open boxes behind it.
-			bool flag7 = Input.GetMouseButtonDown(0) && !this.speciesUpgradeOutfitShop.activeSelf && !this.speciesPedia.activeSelf && !this.settings.activeSelf && !this.stats.activeSelf && !this.NewNarwhalPopup.activeSelf && !this.NarwhalFullPopUp.activeSelf && !this.submarinePopUp.activeSelf && !this.speciesUpgradeOutfitShopAlien.activeSelf && !this.speciesUpgradeOutfitShopTitans.activeSelf && !this.achivements.activeSelf && !this.fusionBarPopUp.activeSelf && !this.alienArrivePopup.activeSelf && !this.AchivementPopupOkay.activeSelf && !this.TitanPopup.activeSelf && !this.titanSunPopup.activeSelf && !this.mergePopup.activeSelf && !this.holynarwhalPopup.activeSelf && !this.alienNarwhalPopup.activeSelf && !this.alienPopupyesNo.activeSelf && !this.NewTitanPopup.activeSelf;
-
-			if (flag7)
+			if (Input.GetMouseButtonDown(0) && !this.speciesUpgradeOutfitShop.activeSelf && !this.speciesPedia.activeSelf && !this.settings.activeSelf && !this.stats.activeSelf && !this.NewNarwhalPopup.activeSelf && !this.NarwhalFullPopUp.activeSelf && !this.submarinePopUp.activeSelf && !this.speciesUpgradeOutfitShopAlien.activeSelf && !this.speciesUpgradeOutfitShopTitans.activeSelf && !this.achivements.activeSelf && !this.fusionBarPopUp.activeSelf && !this.alienArrivePopup.activeSelf && !this.AchivementPopupOkay.activeSelf && !this.TitanPopup.activeSelf && !this.titanSunPopup.activeSelf && !this.mergePopup.activeSelf && !this.holynarwhalPopup.activeSelf && !this.alienNarwhalPopup.activeSelf && !this.alienPopupyesNo.activeSelf && !this.NewTitanPopup.activeSelf)
 			{
 				RaycastHit raycastHit;
 
@@ -49,18 +39,16 @@ public partial class GameManager : MonoBehaviour
 				ingamewaitTime = 0;
 
 				// The ray reaches only 20 units and accepts only objects tagged "box".
-				bool flag10 = Physics.Raycast (ray, out raycastHit, 20f) && raycastHit.transform.tag == "box";
-
-				if (flag10)
+				if (Physics.Raycast (ray, out raycastHit, 20f) && raycastHit.transform.tag == "box")
 				{
 					// The tapped box's local position is kept in vectorBoxPosition. This method
 					// writes it only on a box tap, and the duplicate and star objects below are
 					// placed at it.
 					vectorBoxPosition = raycastHit.transform.localPosition;
-					GameObject gameObject = (GameObject)Instantiate (boxAnimation, base.transform.position, Quaternion.identity);
-					gameObject.transform.parent = bg1Screen.transform;
-					gameObject.transform.localScale = new Vector3 (1f, 1f, 1f);
-					gameObject.transform.localPosition = vectorBoxPosition;
+					GameObject boxOpening = Instantiate (boxAnimation, transform.position, Quaternion.identity);
+					boxOpening.transform.parent = bg1Screen.transform;
+					boxOpening.transform.localScale = new Vector3 (1f, 1f, 1f);
+					boxOpening.transform.localPosition = vectorBoxPosition;
 					// Surprise counts opened boxes. The reward check runs 0.2 seconds later, so it
 					// sees the new count.
 					PlayerPrefs.SetInt ("Surprise", PlayerPrefs.GetInt ("Surprise") + 1);
@@ -70,8 +58,7 @@ public partial class GameManager : MonoBehaviour
 
 					// PlayerPrefs.GetInt gives 0 for a key never saved, so the first-box card
 					// shows on a fresh save, and setting the key to 1 stops it returning.
-					bool flag9 = PlayerPrefs.GetInt ("shark1Popup") == 0;
-					if (flag9) {
+					if (PlayerPrefs.GetInt ("shark1Popup") == 0) {
 						for (int i = 0; i < newPopupNaewhal.Length; i++)
 						{
 							this.newPopupNaewhal [i].SetActive (false);
@@ -99,9 +86,7 @@ public partial class GameManager : MonoBehaviour
 
 			// A merge runs on every frame where the tier's counter is at least 2. This method does
 			// not write oneValue itself.
-			bool flag11 = PlayerPrefs.GetInt ("oneValue") >= 2;
-
-			if (flag11)
+			if (PlayerPrefs.GetInt ("oneValue") >= 2)
 			{
 				// Same-area merge: two of tier n are removed and one of tier n+1 is added, so the
 				// area count drops by one. For example, boxcount 5 with two shark1 becomes
@@ -119,12 +104,9 @@ public partial class GameManager : MonoBehaviour
 
 				// A second-tier unlock shows the merge tutorial popup instead of the new-species
 				// card. tutorial6 keeps it to the first time only.
-				bool flag12 = PlayerPrefs.GetInt ("shark2Popup") == 0;
-
-				if (flag12)
+				if (PlayerPrefs.GetInt ("shark2Popup") == 0)
 				{
-					bool flag13 = PlayerPrefs.GetInt ("tutorial6") == 0;
-					if (flag13)
+					if (PlayerPrefs.GetInt ("tutorial6") == 0)
 					{
 						mergePopup.SetActive(true);
 						PlayerPrefs.SetInt("tutorial6", 1);
@@ -137,9 +119,7 @@ public partial class GameManager : MonoBehaviour
 			
 				// The first merge removes the hand-movement component and marks tutorials 4 and 5
 				// done, so the hand cannot come back.
-				bool flag14 = PlayerPrefs.GetInt ("tutorial5") == 0;
-
-				if (flag14)
+				if (PlayerPrefs.GetInt ("tutorial5") == 0)
 				{
 					gamehandboxClick.SetActive (false);
 					Destroy (gamehandboxClick.GetComponent<HandMovement> ());
@@ -149,9 +129,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag15 = PlayerPrefs.GetInt ("twoValue") >= 2;
-
-			if (flag15)
+			if (PlayerPrefs.GetInt ("twoValue") >= 2)
 			{
 				commonInstantiate (2);
 				commonLevelfusionbar (2);
@@ -163,9 +141,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark3Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag16 = PlayerPrefs.GetInt ("shark3Popup") == 0;
-
-				if (flag16)
+				if (PlayerPrefs.GetInt ("shark3Popup") == 0)
 				{
 					// Card slots follow the tier minus one: shark3 uses newPopupNaewhal[2]. Every
 					// slot is turned off first so only one card shows.
@@ -183,9 +159,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag17 = PlayerPrefs.GetInt ("threeValue") >= 2;
-
-			if (flag17)
+			if (PlayerPrefs.GetInt ("threeValue") >= 2)
 			{
 				commonInstantiate (3);
 				commonLevelfusionbar (3);
@@ -197,9 +171,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark4Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag18 = PlayerPrefs.GetInt ("shark4Popup") == 0;
-
-				if (flag18)
+				if (PlayerPrefs.GetInt ("shark4Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Snolph";
@@ -215,9 +187,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag19 = PlayerPrefs.GetInt ("fourValue") >= 2;
-
-			if (flag19)
+			if (PlayerPrefs.GetInt ("fourValue") >= 2)
 			{
 				commonInstantiate (4);
 				commonLevelfusionbar (4);
@@ -229,9 +199,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark5Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag20 = PlayerPrefs.GetInt ("shark5Popup") == 0;
-
-				if (flag20)
+				if (PlayerPrefs.GetInt ("shark5Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Mr Nosy";
@@ -246,9 +214,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag21 = PlayerPrefs.GetInt ("fiveValue") >= 2;
-
-			if (flag21)
+			if (PlayerPrefs.GetInt ("fiveValue") >= 2)
 			{
 				commonInstantiate (5);
 				commonLevelfusionbar (5);
@@ -260,9 +226,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark6Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag22 = PlayerPrefs.GetInt ("shark6Popup") == 0;
-
-				if (flag22)
+				if (PlayerPrefs.GetInt ("shark6Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Sea Dolph";
@@ -277,16 +241,12 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag23 = PlayerPrefs.GetInt ("sixValue") >= 2;
-
-			if (flag23)
+			if (PlayerPrefs.GetInt ("sixValue") >= 2)
 			{
 				// The sixth-to-seventh merge moves the result into the next area, which holds at
 				// most 16, counted by boxcount1. At 16 the merge is skipped and the area-full
 				// popup opens instead.
-				bool flag24 = PlayerPrefs.GetInt ("boxcount1") < 16;
-
-				if (flag24)
+				if (PlayerPrefs.GetInt ("boxcount1") < 16)
 				{
 					commonInstantiate (6);
 					commonLevelfusionbar (6);
@@ -301,9 +261,7 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetInt ("shark7Tab", 1);
 					audio.PlayOneShot (IngameAudios [0]);
 
-					bool flag25 = PlayerPrefs.GetInt ("shark7Popup") == 0;
-
-					if (flag25)
+					if (PlayerPrefs.GetInt ("shark7Popup") == 0)
 					{
 						PlayerPrefs.SetInt ("shark7Popup", 1);
 						// The seventh tier gets no card here. Its reveal runs in a coroutine after
@@ -313,10 +271,10 @@ public partial class GameManager : MonoBehaviour
 					}
 					// The duplicate goes under bg1Screen, while the thirteenth-tier one goes under
 					// bg2Screen.
-					GameObject gameObject2 = (GameObject)Instantiate (sevenDuplicate, base.transform.position, Quaternion.identity);
-					gameObject2.transform.parent = bg1Screen.transform;
-					gameObject2.transform.localScale = new Vector3 (1f, 1f, 1f);
-					gameObject2.transform.localPosition = vectorBoxPosition;
+					GameObject sevenCopy = Instantiate (sevenDuplicate, transform.position, Quaternion.identity);
+					sevenCopy.transform.parent = bg1Screen.transform;
+					sevenCopy.transform.localScale = new Vector3 (1f, 1f, 1f);
+					sevenCopy.transform.localPosition = vectorBoxPosition;
 					CommonSlider ();
 
 				} else {
@@ -331,9 +289,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 
-			bool flag27 = PlayerPrefs.GetInt ("sevenValue") >= 2;
-
-			if (flag27)
+			if (PlayerPrefs.GetInt ("sevenValue") >= 2)
 			{
 				commonInstantiate (7);
 				commonLevelfusionbar (7);
@@ -345,9 +301,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark8Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag28 = PlayerPrefs.GetInt ("shark8Popup") == 0;
-
-				if (flag28)
+				if (PlayerPrefs.GetInt ("shark8Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Betaphin";
@@ -362,9 +316,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag32 = PlayerPrefs.GetInt ("eightValue") >= 2;
-
-			if (flag32)
+			if (PlayerPrefs.GetInt ("eightValue") >= 2)
 			{
 				commonInstantiate (8);
 				commonLevelfusionbar (8);
@@ -376,9 +328,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark9Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag33 = PlayerPrefs.GetInt ("shark9Popup") == 0;
-
-				if (flag33)
+				if (PlayerPrefs.GetInt ("shark9Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dolspring";
@@ -393,9 +343,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag35 = PlayerPrefs.GetInt ("nineValue") >= 2;
-
-			if (flag35)
+			if (PlayerPrefs.GetInt ("nineValue") >= 2)
 			{
 				commonInstantiate (9);
 				commonLevelfusionbar (9);
@@ -407,9 +355,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark10Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag36 = PlayerPrefs.GetInt ("shark10Popup") == 0;
-
-				if (flag36)
+				if (PlayerPrefs.GetInt ("shark10Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dolpheel";
@@ -424,9 +370,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag37 = PlayerPrefs.GetInt ("tenValue") >= 2;
-
-			if (flag37)
+			if (PlayerPrefs.GetInt ("tenValue") >= 2)
 			{
 				commonInstantiate (10);
 				commonLevelfusionbar (10);
@@ -438,9 +382,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark11Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag38 = PlayerPrefs.GetInt ("shark11Popup") == 0;
-
-				if (flag38)
+				if (PlayerPrefs.GetInt ("shark11Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Snaildo";
@@ -455,9 +397,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag39 = PlayerPrefs.GetInt ("elevenValue") >= 2;
-
-			if (flag39)
+			if (PlayerPrefs.GetInt ("elevenValue") >= 2)
 			{
 				commonInstantiate (11);
 				commonLevelfusionbar (11);
@@ -470,16 +410,14 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag40 = PlayerPrefs.GetInt ("shark12Popup") == 0;
-
-				if (flag40)
+				if (PlayerPrefs.GetInt ("shark12Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Stingphin";
 					blastEffect ();
-					for (int num = 0; num < newPopupNaewhal.Length; num++)
+					for (int i = 0; i < newPopupNaewhal.Length; i++)
 					{
-						this.newPopupNaewhal [num].SetActive (false);
+						this.newPopupNaewhal [i].SetActive (false);
 					}
 					newPopupNaewhal [11].SetActive (true);
 					PlayerPrefs.SetInt ("shark12Popup", 1);
@@ -487,15 +425,11 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag41 = PlayerPrefs.GetInt ("tweleveValue") >= 2;
-
-			if (flag41)
+			if (PlayerPrefs.GetInt ("tweleveValue") >= 2)
 			{
 				// Same area step as the seventh tier. The thirteenth tier lives in the third area,
 				// capped at 16 by boxcount2, and leaves two slots in boxcount1.
-				bool flag42 = PlayerPrefs.GetInt ("boxcount2") < 16;
-
-				if (flag42)
+				if (PlayerPrefs.GetInt ("boxcount2") < 16)
 				{
 					commonInstantiate (12);
 					commonLevelfusionbar (12);
@@ -508,17 +442,15 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetInt ("shark13Tab", 1);
 					audio.PlayOneShot (IngameAudios [0]);
 
-					bool flag43 = PlayerPrefs.GetInt ("shark13Popup") == 0;
-
-					if (flag43)
+					if (PlayerPrefs.GetInt ("shark13Popup") == 0)
 					{
 						PlayerPrefs.SetInt ("shark13Popup", 1);
 						StartCoroutine(waitfor13Enlarge(3f));
 					}
-					GameObject gameObject3 = Instantiate(this.thirteenDuplicate, base.transform.position, Quaternion.identity) as GameObject;
-					gameObject3.transform.parent = this.bg2Screen.transform;
-					gameObject3.transform.localScale = new Vector3 (1f, 1f, 1f);
-					gameObject3.transform.localPosition = vectorBoxPosition;
+					GameObject thirteenCopy = Instantiate(this.thirteenDuplicate, transform.position, Quaternion.identity);
+					thirteenCopy.transform.parent = this.bg2Screen.transform;
+					thirteenCopy.transform.localScale = new Vector3 (1f, 1f, 1f);
+					thirteenCopy.transform.localPosition = vectorBoxPosition;
 					CommonSlider ();
 				} else {
 					NarwhalFullPopUp.SetActive(true);
@@ -531,9 +463,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 
-			bool flag45 = PlayerPrefs.GetInt ("thirteenValue") >= 2;
-
-			if (flag45)
+			if (PlayerPrefs.GetInt ("thirteenValue") >= 2)
 			{
 				commonInstantiate (13);
 				commonLevelfusionbar (13);
@@ -545,9 +475,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark14Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag46 = PlayerPrefs.GetInt ("shark14Popup") == 0;
-
-				if (flag46)
+				if (PlayerPrefs.GetInt ("shark14Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Handolph";
@@ -562,9 +490,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag47 = PlayerPrefs.GetInt ("fourteenValue") >= 2;
-
-			if (flag47)
+			if (PlayerPrefs.GetInt ("fourteenValue") >= 2)
 			{
 				commonInstantiate (14);
 				commonLevelfusionbar (14);
@@ -576,9 +502,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark15Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag48 = PlayerPrefs.GetInt ("shark15Popup") == 0;
-
-				if (flag48)
+				if (PlayerPrefs.GetInt ("shark15Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dollyfish";
@@ -593,9 +517,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag49 = PlayerPrefs.GetInt ("fifteenValue") >= 2;
-
-			if (flag49)
+			if (PlayerPrefs.GetInt ("fifteenValue") >= 2)
 			{
 				commonInstantiate (15);
 				commonLevelfusionbar (15);
@@ -607,9 +529,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark16Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag50 = PlayerPrefs.GetInt ("shark16Popup") == 0;
-
-				if (flag50)
+				if (PlayerPrefs.GetInt ("shark16Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dolphzilla";
@@ -624,9 +544,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag51 = PlayerPrefs.GetInt ("sixteenValue") >= 2;
-
-			if (flag51)
+			if (PlayerPrefs.GetInt ("sixteenValue") >= 2)
 			{
 				commonInstantiate (16);
 				commonLevelfusionbar (16);
@@ -638,9 +556,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark17Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag52 = PlayerPrefs.GetInt ("shark17Popup") == 0;
-
-				if (flag52)
+				if (PlayerPrefs.GetInt ("shark17Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Blu";
@@ -655,9 +571,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag53 = PlayerPrefs.GetInt ("seventeenValue") >= 2;
-
-			if (flag53)
+			if (PlayerPrefs.GetInt ("seventeenValue") >= 2)
 			{
 				commonInstantiate (17);
 				commonLevelfusionbar (17);
@@ -669,9 +583,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("shark18Tab", 1);
 				audio.PlayOneShot (IngameAudios [0]);
 
-				bool flag54 = PlayerPrefs.GetInt ("shark18Popup") == 0;
-
-				if (flag54)
+				if (PlayerPrefs.GetInt ("shark18Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dolphorn";
@@ -688,9 +600,7 @@ public partial class GameManager : MonoBehaviour
 
 			// The final shark merge makes no higher shark. It resets shark progress and adds a
 			// star.
-			bool flag55 = PlayerPrefs.GetInt ("eightteenValue") >= 2;
-
-			if (flag55)
+			if (PlayerPrefs.GetInt ("eightteenValue") >= 2)
 			{
 				commonSharpsResetValues ();
 				sharkScripts ();
@@ -709,15 +619,13 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("totalmerge", PlayerPrefs.GetInt ("totalmerge") + 1);
 
 				// The star object goes under bg3Screen at the last tapped box position.
-				GameObject gameObject7 = Instantiate(this.holyNarwhalStar, base.transform.position, Quaternion.identity) as GameObject;
-				gameObject7.transform.parent = this.bg3Screen.transform;
-				gameObject7.transform.localScale = new Vector3 (1f, 1f, 1f);
-				gameObject7.transform.localPosition = vectorBoxPosition;
+				GameObject star = Instantiate(this.holyNarwhalStar, transform.position, Quaternion.identity);
+				star.transform.parent = this.bg3Screen.transform;
+				star.transform.localScale = new Vector3 (1f, 1f, 1f);
+				star.transform.localPosition = vectorBoxPosition;
 
 				// tutorial19 limits the star effect to the first final merge.
-				bool flag30 = PlayerPrefs.GetInt ("tutorial19") == 0;
-
-				if (flag30)
+				if (PlayerPrefs.GetInt ("tutorial19") == 0)
 				{
 					StartCoroutine (Stareffect (3f));
 					PlayerPrefs.SetInt ("tutorial19", 1);
@@ -727,9 +635,7 @@ public partial class GameManager : MonoBehaviour
 
 			// Alien merges add to totalmerge only, not sharkmerge, and play IngameAudios[1]
 			// instead of the shark sound [0].
-			bool flag56 = PlayerPrefs.GetInt ("oneAlienValue") >= 2;
-
-			if (flag56)
+			if (PlayerPrefs.GetInt ("oneAlienValue") >= 2)
 			{
 				commonAlienInstantiate (1);
 				commonLevelfusionbarAlien (1);
@@ -740,9 +646,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag57 = PlayerPrefs.GetInt ("alien2Popup") == 0;
-
-				if (flag57)
+				if (PlayerPrefs.GetInt ("alien2Popup") == 0)
 				{
 					// Alien card slots start at 19: alienN uses newPopupNaewhal[17 + N], so alien2
 					// uses 19 and alien12 uses 29.
@@ -759,9 +663,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag58 = PlayerPrefs.GetInt ("twoAlienValue") >= 2;
-
-			if (flag58)
+			if (PlayerPrefs.GetInt ("twoAlienValue") >= 2)
 			{
 				commonAlienInstantiate (2);
 				commonLevelfusionbarAlien (2);
@@ -771,9 +673,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("totalmerge", PlayerPrefs.GetInt ("totalmerge") + 1);
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag59 = PlayerPrefs.GetInt ("alien3Popup") == 0;
-
-				if (flag59)
+				if (PlayerPrefs.GetInt ("alien3Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Dirfy";
@@ -788,9 +688,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag60 = PlayerPrefs.GetInt ("threeAlienValue") >= 2;
-
-			if (flag60)
+			if (PlayerPrefs.GetInt ("threeAlienValue") >= 2)
 			{
 				commonAlienInstantiate (3);
 				commonLevelfusionbarAlien (3);
@@ -801,9 +699,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag61 = PlayerPrefs.GetInt ("alien4Popup") == 0;
-
-				if (flag61)
+				if (PlayerPrefs.GetInt ("alien4Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Hacy";
@@ -818,9 +714,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag62 = PlayerPrefs.GetInt ("fourAlienValue") >= 2;
-
-			if (flag62)
+			if (PlayerPrefs.GetInt ("fourAlienValue") >= 2)
 			{
 				commonAlienInstantiate (4);
 				commonLevelfusionbarAlien (4);
@@ -830,9 +724,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("totalmerge", PlayerPrefs.GetInt ("totalmerge") + 1);
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag63 = PlayerPrefs.GetInt ("alien5Popup") == 0;
-
-				if (flag63)
+				if (PlayerPrefs.GetInt ("alien5Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Tolheh";
@@ -847,9 +739,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag64 = PlayerPrefs.GetInt ("fiveAlienValue") >= 2;
-
-			if (flag64)
+			if (PlayerPrefs.GetInt ("fiveAlienValue") >= 2)
 			{
 				commonAlienInstantiate (5);
 				commonLevelfusionbarAlien (5);
@@ -860,9 +750,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag65 = PlayerPrefs.GetInt ("alien6Popup") == 0;
-
-				if (flag65)
+				if (PlayerPrefs.GetInt ("alien6Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Zrard";
@@ -877,15 +765,11 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag66 = PlayerPrefs.GetInt ("sixAlienValue") >= 2;
-
-			if (flag66)
+			if (PlayerPrefs.GetInt ("sixAlienValue") >= 2)
 			{
 				// The seventh alien tier goes into the second alien area, capped at 16 by
 				// aliencount1. The pair frees two slots in aliencount.
-				bool flag67 = PlayerPrefs.GetInt ("aliencount1") < 16;
-
-				if (flag67)
+				if (PlayerPrefs.GetInt ("aliencount1") < 16)
 				{
 					commonAlienInstantiate (6);
 					commonLevelfusionbarAlien (6);
@@ -896,19 +780,17 @@ public partial class GameManager : MonoBehaviour
 					audio.PlayOneShot (IngameAudios [1]);
 					PlayerPrefs.SetInt ("totalmerge", PlayerPrefs.GetInt ("totalmerge") + 1);
 
-					bool flag68 = PlayerPrefs.GetInt ("alien7Popup") == 0;
-
-					if (flag68)
+					if (PlayerPrefs.GetInt ("alien7Popup") == 0)
 					{
 						PlayerPrefs.SetInt ("alien7Popup", 1);
 						// The seventh alien tier is revealed by a delayed coroutine, not a card,
 						// and its duplicate goes under bgAlien1Screen.
 						StartCoroutine(waitfor7AlienEnlarge(3f));
 					}
-					GameObject gameObject8 = Instantiate(this.sevenAlienDuplicate, base.transform.position, Quaternion.identity) as GameObject;
-					gameObject8.transform.parent = bgAlien1Screen.transform;
-					gameObject8.transform.localScale = new Vector3 (1f, 1f, 1f);
-					gameObject8.transform.localPosition = vectorBoxPosition;
+					GameObject sevenAlienCopy = Instantiate(this.sevenAlienDuplicate, transform.position, Quaternion.identity);
+					sevenAlienCopy.transform.parent = bgAlien1Screen.transform;
+					sevenAlienCopy.transform.localScale = new Vector3 (1f, 1f, 1f);
+					sevenAlienCopy.transform.localPosition = vectorBoxPosition;
 					CommonSlider ();
 				} else {
 					NarwhalFullPopUp.SetActive(true);
@@ -922,9 +804,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			}
 
-			bool flag70 = PlayerPrefs.GetInt ("sevenAlienValue") >= 2;
-
-			if (flag70)
+			if (PlayerPrefs.GetInt ("sevenAlienValue") >= 2)
 			{
 				commonAlienInstantiate (7);
 				commonLevelfusionbarAlien (7);
@@ -935,9 +815,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag71 = PlayerPrefs.GetInt ("alien8Popup") == 0;
-
-				if (flag71)
+				if (PlayerPrefs.GetInt ("alien8Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Cueth";
@@ -952,9 +830,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag72 = PlayerPrefs.GetInt ("eightAlienValue") >= 2;
-
-			if (flag72)
+			if (PlayerPrefs.GetInt ("eightAlienValue") >= 2)
 			{
 				commonAlienInstantiate (8);
 				commonLevelfusionbarAlien (8);
@@ -965,9 +841,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag73 = PlayerPrefs.GetInt ("alien9Popup") == 0;
-
-				if (flag73)
+				if (PlayerPrefs.GetInt ("alien9Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Fitsbue";
@@ -982,9 +856,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag75 = PlayerPrefs.GetInt ("nineAlienValue") >= 2;
-
-			if (flag75)
+			if (PlayerPrefs.GetInt ("nineAlienValue") >= 2)
 			{
 				commonAlienInstantiate (9);
 				commonLevelfusionbarAlien (9);
@@ -994,9 +866,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("totalmerge", PlayerPrefs.GetInt ("totalmerge") + 1);
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag76 = PlayerPrefs.GetInt ("alien10Popup") == 0;
-
-				if (flag76)
+				if (PlayerPrefs.GetInt ("alien10Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Crub";
@@ -1011,9 +881,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag77 = PlayerPrefs.GetInt ("tenAlienValue") >= 2;
-
-			if (flag77)
+			if (PlayerPrefs.GetInt ("tenAlienValue") >= 2)
 			{
 				commonAlienInstantiate (10);
 				commonLevelfusionbarAlien (10);
@@ -1024,9 +892,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag78 = PlayerPrefs.GetInt ("alien11Popup") == 0;
-
-				if (flag78)
+				if (PlayerPrefs.GetInt ("alien11Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Statar";
@@ -1041,9 +907,7 @@ public partial class GameManager : MonoBehaviour
 				CommonSlider ();
 			}
 
-			bool flag79 = PlayerPrefs.GetInt ("elevenAlienValue") >= 2;
-
-			if (flag79)
+			if (PlayerPrefs.GetInt ("elevenAlienValue") >= 2)
 			{
 				commonAlienInstantiate (11);
 				commonLevelfusionbarAlien (11);
@@ -1054,9 +918,7 @@ public partial class GameManager : MonoBehaviour
 
 				audio.PlayOneShot (IngameAudios [1]);
 
-				bool flag80 = PlayerPrefs.GetInt ("alien12Popup") == 0;
-
-				if (flag80)
+				if (PlayerPrefs.GetInt ("alien12Popup") == 0)
 				{
 					this.NewNarwhalPopup.SetActive (true);
 					newNarwhalnameLabel.text = "Baens";
@@ -1073,28 +935,22 @@ public partial class GameManager : MonoBehaviour
 
 			// The top alien tier does not merge. It opens the alienNarwhalPopup and sets its
 			// counter back to 0, so the popup opens once per reach of 2.
-			bool flag2 = PlayerPrefs.GetInt ("tweleveAlienValue") >= 2;
-
-			if (flag2)
+			if (PlayerPrefs.GetInt ("tweleveAlienValue") >= 2)
 			{
 				alienNarwhalPopup.SetActive (true);
 				PlayerPrefs.SetInt ("tweleveAlienValue", 0);
 			}
 
-			bool flag81 = PlayerPrefs.GetInt ("atomicfevertimer") == 1;
-
-			if (flag81)
+			if (PlayerPrefs.GetInt ("atomicfevertimer") == 1)
 			{
 				// Fever doubles the saved coins-per-second figure, so "120" becomes "240". The
 				// value is kept as a string, and double.Parse throws a FormatException if it does
 				// not hold a number.
-				double num2 = double.Parse (PlayerPrefs.GetString ("gamePerSecondValue")) + double.Parse (PlayerPrefs.GetString ("gamePerSecondValue"));
-				PlayerPrefs.SetString ("gamePerSecondValue", num2.ToString ());
+				double doubledPerSecond = double.Parse (PlayerPrefs.GetString ("gamePerSecondValue")) + double.Parse (PlayerPrefs.GetString ("gamePerSecondValue"));
+				PlayerPrefs.SetString ("gamePerSecondValue", doubledPerSecond.ToString ());
 
 				// titanBonus is added to the label only while Atuna1 is 1.
-				bool flag82 = PlayerPrefs.GetInt ("Atuna1") == 1;
-
-				if (flag82)
+				if (PlayerPrefs.GetInt ("Atuna1") == 1)
 				{
 					this.gamePerSecondLabel.text = this.Calculations (PlayerPrefs.GetString ("gamePerSecondValue")) + " Coins/Sec + " + PlayerPrefs.GetString ("titanBonus") + " %";
 				} else {
@@ -1114,10 +970,8 @@ public partial class GameManager : MonoBehaviour
 			OutfitItemCheckList ();
 			tutorialReleated ();
 
-			bool flag83 = PlayerPrefs.GetInt ("PillDelivery1") == 1;
-
 			// The pill is shown only while PillDelivery1 is exactly 1.
-			if (flag83)
+			if (PlayerPrefs.GetInt ("PillDelivery1") == 1)
 			{
 				pillObject.SetActive (true);
 			} else {
@@ -1126,9 +980,7 @@ public partial class GameManager : MonoBehaviour
 
 			// With 0 stars none of these branches runs, and star and button states stay as they
 			// were.
-			bool flag84 = PlayerPrefs.GetInt ("stars") == 1;
-
-			if (flag84)
+			if (PlayerPrefs.GetInt ("stars") == 1)
 			{
 				this.stars[0].SetActive(true);
 				this.stars[1].SetActive(false);
@@ -1139,9 +991,7 @@ public partial class GameManager : MonoBehaviour
 				recreateUniverseDeActive.SetActive (true);
 
 				// oneTimeSlider limits this slider refresh to once per session. It is not saved.
-				bool flag85 = !oneTimeSlider;
-
-				if (flag85)
+				if (!oneTimeSlider)
 				{
 					CommonSlider ();
 					oneTimeSlider = true;
@@ -1168,9 +1018,7 @@ public partial class GameManager : MonoBehaviour
 
 			// The sun is placed once per session, at (0, 600, 0), and only when the third screen
 			// is showing. sunobjectbool is not saved.
-			bool flag86 = this.bg3Screen.activeSelf && PlayerPrefs.GetInt ("sunObject") == 1 && !this.sunobjectbool;
-
-			if (flag86)
+			if (this.bg3Screen.activeSelf && PlayerPrefs.GetInt ("sunObject") == 1 && !this.sunobjectbool)
 			{
 				sunObject.SetActive(true);
 				sunObject.transform.localPosition = new Vector3 (0f, 600f, 0f);
@@ -1179,17 +1027,13 @@ public partial class GameManager : MonoBehaviour
 
 			// These flags start each ship effect once. Clearing them stops a new 2-second
 			// coroutine from starting every frame.
-			bool flag87 = this.alienshipEffect;
-
-			if (flag87)
+			if (alienshipEffect)
 			{
 				StartCoroutine(alienshipeffect(2f));
 				this.alienshipEffect = false;
 			}
 
-			bool flag88 = this.alienshipEffectAlien;
-
-			if (flag88)
+			if (alienshipEffectAlien)
 			{
 				StartCoroutine(alienshipEffectAliens(2f));
 				this.alienshipEffectAlien = false;
@@ -1197,13 +1041,10 @@ public partial class GameManager : MonoBehaviour
 
 			// The alien upgrade tab is shown only once the sixth alien tier has been unlocked.
 			// tutorial43 limits its notify icon to the first time.
-			bool flag89 = PlayerPrefs.GetInt ("alien6Popup") == 1;
-
-			if (flag89)
+			if (PlayerPrefs.GetInt ("alien6Popup") == 1)
 			{
 				alienUpgradeTab.SetActive (true);
-				bool flag90 = PlayerPrefs.GetInt ("tutorial43") == 0;
-				if (flag90)
+				if (PlayerPrefs.GetInt ("tutorial43") == 0)
 				{
 					AlienupgradeNotifyIcon.SetActive (true);
 					PlayerPrefs.SetInt ("tutorial43", 1);
@@ -1214,9 +1055,7 @@ public partial class GameManager : MonoBehaviour
 
 			// The holy narwhal popup opens the first time the fourth screen is active, and
 			// tutorial44 keeps it from opening again.
-			bool flag91 = bg4Screen.activeSelf && PlayerPrefs.GetInt ("tutorial44") == 0;
-
-			if (flag91)
+			if (bg4Screen.activeSelf && PlayerPrefs.GetInt ("tutorial44") == 0)
 			{
 				holynarwhalPopup.SetActive (true);
 				PlayerPrefs.SetInt ("tutorial44", 1);

@@ -362,7 +362,7 @@ if (PlayerPrefs.GetInt ("onlyonepill") == 1 && myvallue == false) {
 	// four entries.
 	int nowPillSpawn = Random.Range (0, 4);
 
-	GameObject instantiCloneBox = (GameObject)Instantiate(pills[nowPillSpawn], transform.position, Quaternion.identity);
+	GameObject instantiCloneBox = Instantiate(pills[nowPillSpawn], transform.position, Quaternion.identity);
 	// The parent is set first so that the scale and position below are local to bg1Screen.
 	instantiCloneBox.transform.parent = bg1Screen.transform;
 	instantiCloneBox.transform.localScale = new Vector3(1.0f,1.0f,1.0f);

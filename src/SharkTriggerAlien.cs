@@ -73,7 +73,7 @@ public class SharkTriggerAlien : MonoBehaviour
 			//==================================
 			//create shark in alien ship 
 			//==============================
-			GameObject aShip = (GameObject)Instantiate (s1.alienshipobject, transform.position, Quaternion.identity);
+			GameObject aShip = Instantiate (s1.alienshipobject, transform.position, Quaternion.identity);
 			aShip.transform.parent = gm.alienShip.transform;
 			aShip.transform.localScale = new Vector3 (1f, 1f, 1f);
 			aShip.transform.localPosition = new Vector3 (0f, 0f, 0f);
