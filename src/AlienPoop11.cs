@@ -15,13 +15,13 @@ public class AlienPoop11 : MonoBehaviour {
 	public GameObject shark;
 	public GameObject sharkparent;
 
-	double temptime;
+	double newBalance;
 
 	/// <summary>
 	/// False while the tick is stopped. Update restarts the tick when the home screen shows again,
 	/// and this flag keeps it to one InvokeRepeating.
 	/// </summary>
-	bool temp;
+	bool tickStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -47,8 +47,8 @@ public class AlienPoop11 : MonoBehaviour {
 			}	
 			// The total is stored as a string, so it is parsed, increased and written back.
 			// Example: "250" becomes "350".
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=20 && timer <21){
@@ -60,8 +60,8 @@ public class AlienPoop11 : MonoBehaviour {
 			else{
 				StopCoroutine("poopeffecrShark");
 			}	
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=21){
@@ -70,7 +70,7 @@ public class AlienPoop11 : MonoBehaviour {
 		// When any other screen is showing, the tick stops and the creature is shown at full size.
 		// The counter is reset, so the next visit starts a fresh cycle.
 		if(gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bg1Screen.activeSelf || gm.bgAlien1Screen.activeSelf){
-			temp =false;
+			tickStarted =false;
 			CancelInvoke("pooptime");
 			timer =0;
 			shark.transform.localScale = new Vector3(1f,1f,1); 
@@ -117,16 +117,16 @@ public class AlienPoop11 : MonoBehaviour {
 			poop1();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >= 11 && timer < 21){
 			poop2();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		} 	
 	}
@@ -138,9 +138,9 @@ public class AlienPoop11 : MonoBehaviour {
 	
 	void Update(){
 		// Restarts the one-second tick after the stop in pooptime. The first tick comes 1 s later.
-		if (gm.bgAlien2Screen.activeSelf && temp == false){
+		if (gm.bgAlien2Screen.activeSelf && tickStarted == false){
 			InvokeRepeating("pooptime",1f,1f);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 }

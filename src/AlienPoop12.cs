@@ -14,13 +14,13 @@ public class AlienPoop12 : MonoBehaviour {
 	public GameObject shark;
 	public GameObject sharkparent;
 
-	double temptime;
+	double newBalance;
 
 	/// <summary>
 	/// While false, Update may restart the tick. Setting it to true stops the tick from being
 	/// scheduled again on every frame.
 	/// </summary>
-	bool temp;
+	bool tickStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -45,8 +45,8 @@ public class AlienPoop12 : MonoBehaviour {
 				StopCoroutine("poopeffecrShark");
 			}	
 			// The saved total goes through a string round trip. Example: "1000" becomes "1100".
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=20 && timer <21){
@@ -58,8 +58,8 @@ public class AlienPoop12 : MonoBehaviour {
 			else{
 				StopCoroutine("poopeffecrShark");
 			}	
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=21){
@@ -69,7 +69,7 @@ public class AlienPoop12 : MonoBehaviour {
 	    // Leaving for any other screen stops the tick, zeroes the counter and resets the squash.
 	    // Update resumes the tick on return.
 	    if(gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bg1Screen.activeSelf || gm.bgAlien1Screen.activeSelf){
-			temp =false;
+			tickStarted =false;
 			CancelInvoke("pooptime");
 			timer =0;
 			shark.transform.localScale = new Vector3(1f,1f,1); 
@@ -116,16 +116,16 @@ public class AlienPoop12 : MonoBehaviour {
 			poop1();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >= 11 && timer < 21){
 			poop2();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 100+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		} 	
 	}
@@ -138,9 +138,9 @@ public class AlienPoop12 : MonoBehaviour {
 	void Update(){
 			// Resumes ticking once the second alien screen is showing again. The first tick comes
 			// after a 1 s delay.
-			if (gm.bgAlien2Screen.activeSelf && temp == false){
+			if (gm.bgAlien2Screen.activeSelf && tickStarted == false){
 				InvokeRepeating("pooptime",1f,1f);
-				temp = true;
+				tickStarted = true;
 			}
 		}
 }

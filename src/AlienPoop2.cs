@@ -14,13 +14,13 @@ public class AlienPoop2 : MonoBehaviour {
 	public GameObject shark;
 	public GameObject sharkparent;
 
-	double temptime;
+	double newBalance;
 
 	/// <summary>
 	/// Guards Update so that only one repeating tick is scheduled while this creature's screen is
 	/// showing.
 	/// </summary>
-	bool temp;
+	bool tickStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -46,8 +46,8 @@ public class AlienPoop2 : MonoBehaviour {
 			}	
 			// The string-stored total is parsed, increased by 1 and saved. Example: "42" becomes
 			// "43".
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=20 && timer <21){
@@ -59,8 +59,8 @@ public class AlienPoop2 : MonoBehaviour {
 			else{
 				StopCoroutine("poopeffecrShark");
 			}	
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=21){
@@ -70,7 +70,7 @@ public class AlienPoop2 : MonoBehaviour {
  		// Any other screen, including the second alien screen, stops the tick. The counter is
  		// reset and the creature returns to full size.
  		if(gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bg1Screen.activeSelf || gm.bgAlien2Screen.activeSelf){
-			temp =false;
+			tickStarted =false;
 			CancelInvoke("pooptime");
 			timer =0;
 			shark.transform.localScale = new Vector3(1f,1f,1); 
@@ -117,16 +117,16 @@ public class AlienPoop2 : MonoBehaviour {
 			poop1();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >= 11 && timer < 21){
 			poop2();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		} 	
 	}
@@ -138,9 +138,9 @@ public class AlienPoop2 : MonoBehaviour {
 	
 	void Update(){
 			// Restarts the tick after a stop once the first alien screen is showing again.
-			if (gm.bgAlien1Screen.activeSelf && temp == false){
+			if (gm.bgAlien1Screen.activeSelf && tickStarted == false){
 				InvokeRepeating("pooptime",1f,1f);
-				temp = true;
+				tickStarted = true;
 			}
 		}
 }

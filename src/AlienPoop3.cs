@@ -14,13 +14,13 @@ public class AlienPoop3 : MonoBehaviour {
 	public GameObject shark;
 	public GameObject sharkparent;
 
-	double temptime;
+	double newBalance;
 
 	/// <summary>
 	/// While false, Update may reschedule the tick. It is set to true straight away, so the tick is
 	/// not stacked on every frame.
 	/// </summary>
-	bool temp;
+	bool tickStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -45,8 +45,8 @@ public class AlienPoop3 : MonoBehaviour {
 				StopCoroutine("poopeffecrShark");
 			}	
 			// Parses the saved string, adds 1 and stores the result. Example: "9" becomes "10".
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=20 && timer <21){
@@ -58,8 +58,8 @@ public class AlienPoop3 : MonoBehaviour {
 			else{
 				StopCoroutine("poopeffecrShark");
 			}	
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=21){
@@ -68,7 +68,7 @@ public class AlienPoop3 : MonoBehaviour {
 		
 	// Leaving for another screen cancels the tick and resets both the counter and the scale.
 	if(gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bg1Screen.activeSelf || gm.bgAlien2Screen.activeSelf){
-			temp =false;
+			tickStarted =false;
 			CancelInvoke("pooptime");
 			timer =0;
 			shark.transform.localScale = new Vector3(1f,1f,1); 
@@ -113,16 +113,16 @@ public class AlienPoop3 : MonoBehaviour {
 			poop1();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >= 11 && timer < 21){
 			poop2();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		} 	
 	}
@@ -136,9 +136,9 @@ public class AlienPoop3 : MonoBehaviour {
 	/// Resumes the one-second tick once this creature's screen is showing again.
 	/// </summary>
 	void Update(){
-			if (gm.bgAlien1Screen.activeSelf && temp == false){
+			if (gm.bgAlien1Screen.activeSelf && tickStarted == false){
 				InvokeRepeating("pooptime",1f,1f);
-				temp = true;
+				tickStarted = true;
 			}
 		}
 }

@@ -14,12 +14,12 @@ public class AlienPoop4 : MonoBehaviour {
 	public GameObject shark;
 	public GameObject sharkparent;
 
-	double temptime;
+	double newBalance;
 
 	/// <summary>
 	/// Guards Update so that the tick is rescheduled only once after each stop.
 	/// </summary>
-	bool temp;
+	bool tickStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -43,8 +43,8 @@ public class AlienPoop4 : MonoBehaviour {
 			else{
 				StopCoroutine("poopeffecrShark");
 			}	
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=20 && timer <21){
@@ -57,8 +57,8 @@ public class AlienPoop4 : MonoBehaviour {
 				StopCoroutine("poopeffecrShark");
 			}	
 			// The second drop is worth 10. Example: "5" becomes "15".
-			temptime = 10+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 10+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >=21){
@@ -67,7 +67,7 @@ public class AlienPoop4 : MonoBehaviour {
 		
 	 // Another screen stops the tick and resets the counter and scale. Update restarts it later.
 	 if(gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bg1Screen.activeSelf || gm.bgAlien2Screen.activeSelf){
-			temp =false;
+			tickStarted =false;
 			CancelInvoke("pooptime");
 			timer =0;
 			shark.transform.localScale = new Vector3(1f,1f,1); 
@@ -113,16 +113,16 @@ public class AlienPoop4 : MonoBehaviour {
 			poop1();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 1+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		}
 		else if (timer >= 11 && timer < 21){
 			poop2();
 			shark.transform.localScale = new Vector3(1,.8f,1); 
 			StartCoroutine(poopeffecrShark(.2f));
-			temptime = 10+double.Parse(PlayerPrefs.GetString("gameRubies"));
-			PlayerPrefs.SetString("gameRubies",temptime.ToString());
+			newBalance = 10+double.Parse(PlayerPrefs.GetString("gameRubies"));
+			PlayerPrefs.SetString("gameRubies",newBalance.ToString());
 			gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));  
 		} 	
 	}
@@ -136,9 +136,9 @@ public class AlienPoop4 : MonoBehaviour {
 	/// Restarts the tick once the first alien screen is showing again.
 	/// </summary>
 	void Update(){	
-			if (gm.bgAlien1Screen.activeSelf && temp == false){
+			if (gm.bgAlien1Screen.activeSelf && tickStarted == false){
 				InvokeRepeating("pooptime",1f,1f);
-				temp = true;
+				tickStarted = true;
 			}
 		}
 }

@@ -16,8 +16,8 @@ public class AlienPoop5 : MonoBehaviour
     public GameObject[] coins;
     private int timer;
     public GameObject shark, sharkparent;
-    private double temptime;
-    private bool temp;
+    private double newBalance;
+    private bool tickStarted;
 
     // Use this for initialization
     void Start()
@@ -52,8 +52,8 @@ public class AlienPoop5 : MonoBehaviour
 
             // The ruby total is kept as a string so it can grow past int. For example, "41"
             // becomes "42". double.Parse throws if the key holds text that is not a number.
-            temptime = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -72,8 +72,8 @@ public class AlienPoop5 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -84,12 +84,12 @@ public class AlienPoop5 : MonoBehaviour
 
         }
 
-        // When any other screen is shown, the tick stops and temp clears so that Update restarts
+        // When any other screen is shown, the tick stops and tickStarted clears so that Update restarts
         // the tick on return. The timer and squash reset so the cycle starts fresh.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf ||
             gm.bg1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -149,8 +149,8 @@ public class AlienPoop5 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -160,8 +160,8 @@ public class AlienPoop5 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
         }
 
@@ -180,13 +180,13 @@ public class AlienPoop5 : MonoBehaviour
 
     void Update()
     {
-        // temp guards against stacking repeats. Without it, every frame would add another
+        // tickStarted guards against stacking repeats. Without it, every frame would add another
         // one-second invoke while this screen is shown.
-        if (gm.bgAlien1Screen.activeSelf && temp == false)
+        if (gm.bgAlien1Screen.activeSelf && tickStarted == false)
         {
 
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
 
         }
 

@@ -15,8 +15,8 @@ public class AlienPoop6 : MonoBehaviour
     public GameObject[] coins;
     private int timer;
     public GameObject shark, sharkparent;
-    private double temptime;
-    private bool temp;
+    private double newBalance;
+    private bool tickStarted;
 
     // Use this for initialization
     void Start()
@@ -49,8 +49,8 @@ public class AlienPoop6 : MonoBehaviour
 
             // Read, add and write back as a string. For example, "5" becomes "6". The label shows
             // the total after formatting by Calculations.
-            temptime = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -69,8 +69,8 @@ public class AlienPoop6 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -81,12 +81,12 @@ public class AlienPoop6 : MonoBehaviour
 
         }
 
-        // Leaving for any other screen cancels the tick. Clearing temp is what lets Update start
+        // Leaving for any other screen cancels the tick. Clearing tickStarted is what lets Update start
         // it once again when the first alien screen returns.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf ||
             gm.bg1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -146,8 +146,8 @@ public class AlienPoop6 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 1 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -157,8 +157,8 @@ public class AlienPoop6 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
         }
 
@@ -177,13 +177,13 @@ public class AlienPoop6 : MonoBehaviour
 
     void Update()
     {
-        // Restarts the tick at most once per visit. temp stays true until another screen clears
+        // Restarts the tick at most once per visit. tickStarted stays true until another screen clears
         // it.
-        if (gm.bgAlien1Screen.activeSelf && temp == false)
+        if (gm.bgAlien1Screen.activeSelf && tickStarted == false)
         {
 
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
 
         }
 

@@ -15,8 +15,8 @@ public class AlienPoop7 : MonoBehaviour
     public GameObject[] coins;
     private int timer;
     public GameObject shark, sharkparent;
-    private double temptime;
-    private bool temp;
+    private double newBalance;
+    private bool tickStarted;
 
     // Use this for initialization
     void Start()
@@ -48,8 +48,8 @@ public class AlienPoop7 : MonoBehaviour
 
             // Adds 10 to the saved total kept as text. For example, "90" becomes "100". A value
             // that is not numeric makes double.Parse throw.
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -68,8 +68,8 @@ public class AlienPoop7 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -80,12 +80,12 @@ public class AlienPoop7 : MonoBehaviour
 
         }
 
-        // Any screen other than the second alien screen stops the tick and clears temp, so Update
+        // Any screen other than the second alien screen stops the tick and clears tickStarted, so Update
         // restarts it on return with timer at 0.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf ||
             gm.bg1Screen.activeSelf || gm.bgAlien1Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -144,8 +144,8 @@ public class AlienPoop7 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -155,8 +155,8 @@ public class AlienPoop7 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
         }
 
@@ -175,13 +175,13 @@ public class AlienPoop7 : MonoBehaviour
 
     void Update()
     {
-        // temp blocks a new repeating invoke on every frame, which would otherwise speed up the
+        // tickStarted blocks a new repeating invoke on every frame, which would otherwise speed up the
         // cycle.
-        if (gm.bgAlien2Screen.activeSelf && temp == false)
+        if (gm.bgAlien2Screen.activeSelf && tickStarted == false)
         {
 
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
 
         }
 

@@ -15,8 +15,8 @@ public class AlienPoop8 : MonoBehaviour
     public GameObject[] coins;
     private int timer;
     public GameObject shark, sharkparent;
-    private double temptime;
-    private bool temp;
+    private double newBalance;
+    private bool tickStarted;
 
     // Use this for initialization
     void Start()
@@ -47,8 +47,8 @@ public class AlienPoop8 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -69,8 +69,8 @@ public class AlienPoop8 : MonoBehaviour
 
             // The larger payout comes from the second drop. For example, "250" becomes "350". The
             // total is parsed from and stored back as a string.
-            temptime = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -81,12 +81,12 @@ public class AlienPoop8 : MonoBehaviour
 
         }
 
-        // Leaving the second alien screen cancels the tick and resets the timer, scale and temp,
+        // Leaving the second alien screen cancels the tick and resets the timer, scale and tickStarted,
         // so Update can restart the cycle on return.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf ||
             gm.bg1Screen.activeSelf || gm.bgAlien1Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -144,8 +144,8 @@ public class AlienPoop8 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -155,8 +155,8 @@ public class AlienPoop8 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
         }
 
@@ -175,12 +175,12 @@ public class AlienPoop8 : MonoBehaviour
 
     void Update()
     {
-        // Starts the one-second tick once per visit, and temp prevents stacked invokes.
-        if (gm.bgAlien2Screen.activeSelf && temp == false)
+        // Starts the one-second tick once per visit, and tickStarted prevents stacked invokes.
+        if (gm.bgAlien2Screen.activeSelf && tickStarted == false)
         {
 
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
 
         }
 

@@ -15,8 +15,8 @@ public class AlienPoop9 : MonoBehaviour
     public GameObject[] coins;
     private int timer;
     public GameObject shark, sharkparent;
-    private double temptime;
-    private bool temp;
+    private double newBalance;
+    private bool tickStarted;
 
     // Use this for initialization
     void Start()
@@ -47,8 +47,8 @@ public class AlienPoop9 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -69,8 +69,8 @@ public class AlienPoop9 : MonoBehaviour
 
             // For example, "1000" becomes "1100". double.Parse throws if the stored text is not
             // numeric.
-            temptime = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -81,12 +81,12 @@ public class AlienPoop9 : MonoBehaviour
 
         }
 
-        // Opening any other screen cancels the tick and clears temp, so the cycle restarts from 0
+        // Opening any other screen cancels the tick and clears tickStarted, so the cycle restarts from 0
         // on return.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf ||
             gm.bg1Screen.activeSelf || gm.bgAlien1Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -145,8 +145,8 @@ public class AlienPoop9 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 10 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
 
         }
@@ -156,8 +156,8 @@ public class AlienPoop9 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1, 0.8f, 1);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
-            PlayerPrefs.SetString("gameRubies", temptime.ToString());
+            newBalance = 100 + double.Parse(PlayerPrefs.GetString("gameRubies"));
+            PlayerPrefs.SetString("gameRubies", newBalance.ToString());
             gm.gameRubiesLabel.text = gm.Calculations(PlayerPrefs.GetString("gameRubies"));
         }
 
@@ -176,12 +176,12 @@ public class AlienPoop9 : MonoBehaviour
 
     void Update()
     {
-        // temp ensures that only one repeating invoke runs while the second alien screen is shown.
-        if (gm.bgAlien2Screen.activeSelf && temp == false)
+        // tickStarted ensures that only one repeating invoke runs while the second alien screen is shown.
+        if (gm.bgAlien2Screen.activeSelf && tickStarted == false)
         {
 
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
 
         }
 

@@ -21,9 +21,9 @@ public class SharkPoop1 : MonoBehaviour
 
 	public GameObject sharkparent;
 
-	private double temptime;
+	private double newBalance;
 
-	private bool temp;
+	private bool tickStarted;
 
 	// Use this for initialization
 	private void Start()
@@ -61,8 +61,8 @@ public class SharkPoop1 : MonoBehaviour
 			}
 			// The total is kept as a double stored in a string; with doublepoop and specialfood a
 			// drop adds 4 to it.
-			temptime = 1f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
@@ -72,17 +72,17 @@ public class SharkPoop1 : MonoBehaviour
 			} else {
 				StopCoroutine ("poopeffecrShark");
 			}
-			temptime = 1f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 5) {
 			timer = 0;
 		}
 
-		// Leaving for any other tank stops the repeating call and clears temp, so Update can start
+		// Leaving for any other tank stops the repeating call and clears tickStarted, so Update can start
 		// it again when the first tank shows.
 		if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1, 1, 1);
@@ -131,15 +131,15 @@ public class SharkPoop1 : MonoBehaviour
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
 			// Tap rewards ignore the upgrade multiplier and always add a flat 1.
-			temptime = 1 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 1 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} 
 	}
@@ -155,11 +155,11 @@ public class SharkPoop1 : MonoBehaviour
 
 	private void Update ()
 	{
-		// temp keeps this from stacking a second repeating call every frame while the tank is
+		// tickStarted keeps this from stacking a second repeating call every frame while the tank is
 		// shown.
-		if (gm.bg1Screen.activeSelf && !temp) {
+		if (gm.bg1Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1f, 1f);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 }

@@ -20,9 +20,9 @@ public class SharkPoop10 : MonoBehaviour
 
 	public GameObject sharkparent;
 
-	private double temptime;
+	private double newBalance;
 
-	private bool temp;
+	private bool tickStarted;
 
 	// Use this for initialization
 	private void Start()
@@ -55,8 +55,8 @@ public class SharkPoop10 : MonoBehaviour
 				StopCoroutine ("poopeffecrShark");
 			}
 			// Example: with doublepoop only, tick 2 adds 2000 and tick 4 adds 20000.
-			temptime = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
@@ -66,8 +66,8 @@ public class SharkPoop10 : MonoBehaviour
 			} else {
 				StopCoroutine ("poopeffecrShark");
 			}
-			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 5) {
 			timer = 0;
@@ -76,7 +76,7 @@ public class SharkPoop10 : MonoBehaviour
 		// Showing any other tank cancels every pending pooptime call, the Start one included, and
 		// re-arms Update for the next visit.
 		if (gm.bg1Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1, 1, 1);
@@ -124,15 +124,15 @@ public class SharkPoop10 : MonoBehaviour
 			poop1 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} 
 	}
@@ -148,11 +148,11 @@ public class SharkPoop10 : MonoBehaviour
 
 	private void Update ()
 	{
-		// temp stops a new repeating call from being added each frame while the second tank is
+		// tickStarted stops a new repeating call from being added each frame while the second tank is
 		// shown.
-		if (gm.bg2Screen.activeSelf && !temp) {
+		if (gm.bg2Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1f, 1f);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 }

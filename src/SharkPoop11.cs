@@ -20,9 +20,9 @@ public class SharkPoop11 : MonoBehaviour
 
 	public GameObject sharkparent;
 
-	private double temptime;
+	private double newBalance;
 
-	private bool temp;
+	private bool tickStarted;
 
 	// Use this for initialization
 	private void Start()
@@ -55,8 +55,8 @@ public class SharkPoop11 : MonoBehaviour
 				StopCoroutine ("poopeffecrShark");
 			}
 			// Example: with both upgrades, tick 2 adds 4000 and tick 4 adds 40000.
-			temptime = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
@@ -66,8 +66,8 @@ public class SharkPoop11 : MonoBehaviour
 			} else {
 				StopCoroutine ("poopeffecrShark");
 			}
-			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 5) {
 			timer = 0;
@@ -76,7 +76,7 @@ public class SharkPoop11 : MonoBehaviour
 		// Any other visible tank stops all pooptime calls and resets the scale and count for the
 		// next visit.
 		if (gm.bg1Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1, 1, 1);
@@ -125,15 +125,15 @@ public class SharkPoop11 : MonoBehaviour
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
 			// Tap rewards are flat and ignore the doublepoop and specialfood boosts.
-			temptime = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} 
 	}
@@ -149,10 +149,10 @@ public class SharkPoop11 : MonoBehaviour
 
 	private void Update ()
 	{
-		// temp guards against re-adding the repeating call on every frame.
-		if (gm.bg2Screen.activeSelf && !temp) {
+		// tickStarted guards against re-adding the repeating call on every frame.
+		if (gm.bg2Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1f, 1f);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 }

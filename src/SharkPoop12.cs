@@ -22,9 +22,9 @@ public class SharkPoop12 : MonoBehaviour
 
 	public GameObject sharkparent;
 
-	private double temptime;
+	private double newBalance;
 
-	private bool temp;
+	private bool tickStarted;
 
 	// Use this for initialization
 	private void Start()
@@ -57,8 +57,8 @@ public class SharkPoop12 : MonoBehaviour
 				StopCoroutine ("poopeffecrShark");
 			}
 			// Example: with no upgrades, tick 2 adds 1000 and tick 4 adds 10000.
-			temptime = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
@@ -68,17 +68,17 @@ public class SharkPoop12 : MonoBehaviour
 			} else {
 				StopCoroutine ("poopeffecrShark");
 			}
-			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 5) {
 			timer = 0;
 		}
 
-		// Switching to another tank cancels the repeating calls and clears temp so the cycle
+		// Switching to another tank cancels the repeating calls and clears tickStarted so the cycle
 		// restarts from zero later.
 		if (gm.bg1Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1, 1, 1);
@@ -126,15 +126,15 @@ public class SharkPoop12 : MonoBehaviour
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
 			// Taps add a flat amount; upgrades do not apply here.
-			temptime = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 1000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} 
 	}
@@ -150,10 +150,10 @@ public class SharkPoop12 : MonoBehaviour
 
 	private void Update ()
 	{
-		// temp prevents a fresh repeating call every frame while the second tank stays visible.
-		if (gm.bg2Screen.activeSelf && !temp) {
+		// tickStarted prevents a fresh repeating call every frame while the second tank stays visible.
+		if (gm.bg2Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1f, 1f);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 }

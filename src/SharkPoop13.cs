@@ -19,9 +19,9 @@ public class SharkPoop13 : MonoBehaviour
 
 	public GameObject sharkparent;
 
-	private double temptime;
+	private double newBalance;
 
-	private bool temp;
+	private bool tickStarted;
 
 	// Use this for initialization
 	private void Start()
@@ -54,8 +54,8 @@ public class SharkPoop13 : MonoBehaviour
 				StopCoroutine ("poopeffecrShark");
 			}
 			// Example: with both upgrades, each drop adds 40000.
-			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
@@ -65,8 +65,8 @@ public class SharkPoop13 : MonoBehaviour
 			} else {
 				StopCoroutine ("poopeffecrShark");
 			}
-			temptime = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000f*doubleNum + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 5) {
 			timer = 0;
@@ -75,7 +75,7 @@ public class SharkPoop13 : MonoBehaviour
 		// Any tank other than the third cancels the timer and resets it so the next visit starts
 		// cleanly.
 		if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1, 1, 1);
@@ -122,15 +122,15 @@ public class SharkPoop13 : MonoBehaviour
 			poop1 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		} else if (timer >= 4 && timer < 5) {
 			poop2 ();
 			shark.transform.localScale = new Vector3 (1, 0.8f, 1);
 			StartCoroutine (poopeffecrShark (0.2f));
-			temptime = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", temptime.ToString ());
+			newBalance = 10000 + System.Double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", newBalance.ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 		}  
 	}
@@ -145,10 +145,10 @@ public class SharkPoop13 : MonoBehaviour
 
 	private void Update ()
 	{
-		// temp keeps the repeating call from being added again each frame on the third tank.
-		if (gm.bg3Screen.activeSelf && !temp) {
+		// tickStarted keeps the repeating call from being added again each frame on the third tank.
+		if (gm.bg3Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1f, 1f);
-			temp = true;
+			tickStarted = true;
 		}
 
 	}

@@ -23,11 +23,11 @@ public class SharkPoop14 : MonoBehaviour
     public GameObject shark;
     public GameObject sharkparent;
 
-    double temptime;
+    double newBalance;
     /// <summary>
     /// False while the repeating call is cancelled, so Update can restart it once on return.
     /// </summary>
-    bool temp;
+    bool tickStarted;
 
     // Start is called before the first frame update
     void Start()
@@ -74,8 +74,8 @@ public class SharkPoop14 : MonoBehaviour
 
             // The stored string is parsed each time, so a missing or non-numeric value throws
             // here. With both boosts: 10000 * 4 = 40000 added.
-            temptime = 10000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -96,8 +96,8 @@ public class SharkPoop14 : MonoBehaviour
             }
 
             // Second kind pays ten times the first: 100000, or 400000 with both boosts.
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -111,7 +111,7 @@ public class SharkPoop14 : MonoBehaviour
         // restarts it when bg3Screen is active again.
         if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -186,8 +186,8 @@ public class SharkPoop14 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 10000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -198,8 +198,8 @@ public class SharkPoop14 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -213,11 +213,11 @@ public class SharkPoop14 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // temp keeps this from stacking repeating calls on every frame.
-        if (gm.bg3Screen.activeSelf && temp == false)
+        // tickStarted keeps this from stacking repeating calls on every frame.
+        if (gm.bg3Screen.activeSelf && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1, 1);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

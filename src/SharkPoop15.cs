@@ -18,8 +18,8 @@ public class SharkPoop15 : MonoBehaviour
     public GameObject shark;
     public GameObject sharkparent;
 
-    double temptime;
-    bool temp;
+    double newBalance;
+    bool tickStarted;
 
     // Start is called before the first frame update
     void Start()
@@ -66,8 +66,8 @@ public class SharkPoop15 : MonoBehaviour
 
             // The coin string is parsed on each payout and throws if it is missing or not numeric.
             // Example: 10000 * 2 = 20000 with double rate.
-            temptime = 10000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -88,8 +88,8 @@ public class SharkPoop15 : MonoBehaviour
             }
 
             // Pays ten times the first kind: 100000 base, 400000 with both boosts.
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -103,7 +103,7 @@ public class SharkPoop15 : MonoBehaviour
         // bg3Screen is active.
         if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -178,8 +178,8 @@ public class SharkPoop15 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 10000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -190,8 +190,8 @@ public class SharkPoop15 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -205,11 +205,11 @@ public class SharkPoop15 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Restarts the one-second cycle after returning; temp prevents duplicate invokes.
-        if (gm.bg3Screen.activeSelf && temp == false)
+        // Restarts the one-second cycle after returning; tickStarted prevents duplicate invokes.
+        if (gm.bg3Screen.activeSelf && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1, 1);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

@@ -18,8 +18,8 @@ public class SharkPoop16 : MonoBehaviour
     public GameObject shark;
     public GameObject sharkparent;
 
-    double temptime;
-    bool temp;
+    double newBalance;
+    bool tickStarted;
 
     // Start is called before the first frame update
     void Start()
@@ -64,8 +64,8 @@ public class SharkPoop16 : MonoBehaviour
 
             // Both kinds pay 100000 * multiplier here. Example: 400000 with both boosts. Parsing
             // throws on a missing or non-numeric coin string.
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -86,8 +86,8 @@ public class SharkPoop16 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -101,7 +101,7 @@ public class SharkPoop16 : MonoBehaviour
         // resumes it on return.
         if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -174,8 +174,8 @@ public class SharkPoop16 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -186,8 +186,8 @@ public class SharkPoop16 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -205,11 +205,11 @@ public class SharkPoop16 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Restarts the repeating call when bg3Screen reappears; temp guards against stacking.
-        if (gm.bg3Screen.activeSelf && temp == false)
+        // Restarts the repeating call when bg3Screen reappears; tickStarted guards against stacking.
+        if (gm.bg3Screen.activeSelf && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1, 1);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

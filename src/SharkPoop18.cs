@@ -18,8 +18,8 @@ public class SharkPoop18 : MonoBehaviour
     public GameObject shark;
     public GameObject sharkparent;
 
-    double temptime;
-    bool temp;
+    double newBalance;
+    bool tickStarted;
 
     // Start is called before the first frame update
     void Start()
@@ -64,8 +64,8 @@ public class SharkPoop18 : MonoBehaviour
 
             // Adds 100000 * multiplier, for example 100000 with no boosts. Parse throws if the
             // stored coins are missing or not numeric.
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -85,8 +85,8 @@ public class SharkPoop18 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
 
-            temptime = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000 * multiplyer + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
 
@@ -99,7 +99,7 @@ public class SharkPoop18 : MonoBehaviour
         // Leaving bg3Screen stops the cycle and resets the scale. Update resumes it on return.
         if (gm.bg1Screen.activeSelf || gm.bg2Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -172,8 +172,8 @@ public class SharkPoop18 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -184,8 +184,8 @@ public class SharkPoop18 : MonoBehaviour
 
             StartCoroutine(poopeffecrShark(0.2f));
 
-            temptime = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100000d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -199,11 +199,11 @@ public class SharkPoop18 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // temp makes this restart happen once per return to bg3Screen.
-        if (gm.bg3Screen.activeSelf && temp == false)
+        // tickStarted makes this restart happen once per return to bg3Screen.
+        if (gm.bg3Screen.activeSelf && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1, 1);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

@@ -17,8 +17,8 @@ public class SharkPoop2 : MonoBehaviour
     int timer;
     public bool compressBool=false;
     public GameObject shark, sharkparent;
-    double temptime;
-    private bool temp;
+    double newBalance;
+    private bool tickStarted;
 
     void Start()
     {
@@ -63,8 +63,8 @@ public class SharkPoop2 : MonoBehaviour
 
             // The balance is kept as a string and parsed as a double. With both boosts, 1*4 adds 4
             // coins.
-            temptime = (1*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (1*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -79,8 +79,8 @@ public class SharkPoop2 : MonoBehaviour
             {
                 StopCoroutine("poopeffecrShark");
             }
-            temptime = (1*multifood)  + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (1*multifood)  + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 5)
@@ -88,11 +88,11 @@ public class SharkPoop2 : MonoBehaviour
             timer = 0;
         }
 
-        // Leaving for any other habitat stops income. Clearing temp lets Update restart the tick
+        // Leaving for any other habitat stops income. Clearing tickStarted lets Update restart the tick
         // on return, and scale is reset so the creature is not left squashed.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1,1,1);
@@ -150,8 +150,8 @@ public class SharkPoop2 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -159,8 +159,8 @@ public class SharkPoop2 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -177,12 +177,12 @@ public class SharkPoop2 : MonoBehaviour
     }
     void Update()
     {
-        // temp stops the tick from being scheduled again every frame while the first habitat stays
+        // tickStarted stops the tick from being scheduled again every frame while the first habitat stays
         // shown.
-        if (gm.bg1Screen.activeSelf == true && temp == false)
+        if (gm.bg1Screen.activeSelf == true && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

@@ -17,8 +17,8 @@ public class SharkPoop3 : MonoBehaviour
     int timer;
     public bool compressBool = false;
     public GameObject shark, sharkparent;
-    double temptime;
-    private bool temp;
+    double newBalance;
+    private bool tickStarted;
 
     void Start()
     {
@@ -59,8 +59,8 @@ public class SharkPoop3 : MonoBehaviour
             }
             // Balance is stored as a string and parsed as a double. With "doublepoop" only, 1*2
             // adds 2.
-            temptime = (1*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (1*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -76,8 +76,8 @@ public class SharkPoop3 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // The second drop pays ten times the first; with both boosts, 10*4 adds 40.
-            temptime = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 5)
@@ -85,11 +85,11 @@ public class SharkPoop3 : MonoBehaviour
             timer = 0;
         }
 
-        // Another habitat is showing, so cancel the tick and reset the cycle and scale. temp=false
+        // Another habitat is showing, so cancel the tick and reset the cycle and scale. tickStarted=false
         // lets Update resume the tick later.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -146,8 +146,8 @@ public class SharkPoop3 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 1d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -155,8 +155,8 @@ public class SharkPoop3 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -173,11 +173,11 @@ public class SharkPoop3 : MonoBehaviour
     }
     void Update()
     {
-        // temp guards against scheduling a second repeating tick on every frame.
-        if (gm.bg1Screen.activeSelf == true && temp == false)
+        // tickStarted guards against scheduling a second repeating tick on every frame.
+        if (gm.bg1Screen.activeSelf == true && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

@@ -17,8 +17,8 @@ public class SharkPoop4 : MonoBehaviour
     int timer;
     public bool compressBool = false;
     public GameObject shark, sharkparent;
-    double temptime;
-    private bool temp;
+    double newBalance;
+    private bool tickStarted;
 
     void Start()
     {
@@ -58,8 +58,8 @@ public class SharkPoop4 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // The string balance is parsed as a double. With both boosts, 10*4 adds 40 per drop.
-            temptime = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -74,8 +74,8 @@ public class SharkPoop4 : MonoBehaviour
             {
                 StopCoroutine("poopeffecrShark");
             }
-            temptime = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 5)
@@ -83,11 +83,11 @@ public class SharkPoop4 : MonoBehaviour
             timer = 0;
         }
 
-        // Pauses income while another habitat shows; cleared temp and timer make the cycle restart
+        // Pauses income while another habitat shows; cleared tickStarted and timer make the cycle restart
         // from tick 1 on return.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -144,8 +144,8 @@ public class SharkPoop4 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -153,8 +153,8 @@ public class SharkPoop4 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -171,12 +171,12 @@ public class SharkPoop4 : MonoBehaviour
     }
     void Update()
     {
-        // The temp flag ensures only one repeating tick is scheduled per return to the first
+        // The tickStarted flag ensures only one repeating tick is scheduled per return to the first
         // habitat.
-        if (gm.bg1Screen.activeSelf == true && temp == false)
+        if (gm.bg1Screen.activeSelf == true && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

@@ -16,8 +16,8 @@ public class SharkPoop5 : MonoBehaviour
     int timer;
     public bool compressBool = false;
     public GameObject shark, sharkparent;
-    double temptime;
-    bool temp;
+    double newBalance;
+    bool tickStarted;
 
     void Start()
     {
@@ -57,8 +57,8 @@ public class SharkPoop5 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // Balance is held as a string and parsed as a double. With "doublepoop", 10*2 adds 20.
-            temptime = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -74,8 +74,8 @@ public class SharkPoop5 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // Second drop is ten times the first; with both boosts, 100*4 adds 400.
-            temptime = (100*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (100*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 5)
@@ -83,11 +83,11 @@ public class SharkPoop5 : MonoBehaviour
             timer = 0;
         }
 
-        // Another habitat stops income: cancel the tick, reset the cycle and scale, and clear temp
+        // Another habitat stops income: cancel the tick, reset the cycle and scale, and clear tickStarted
         // so Update can resume.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -144,8 +144,8 @@ public class SharkPoop5 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -153,8 +153,8 @@ public class SharkPoop5 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 100d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -171,11 +171,11 @@ public class SharkPoop5 : MonoBehaviour
     }
     void Update()
     {
-        // temp prevents rescheduling the repeating tick on every frame.
-        if (gm.bg1Screen.activeSelf == true && temp == false)
+        // tickStarted prevents rescheduling the repeating tick on every frame.
+        if (gm.bg1Screen.activeSelf == true && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

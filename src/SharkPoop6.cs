@@ -17,8 +17,8 @@ public class SharkPoop6 : MonoBehaviour
     int timer;
     public bool compressBool = false;
     public GameObject shark, sharkparent;
-    double temptime;
-    private bool temp;
+    double newBalance;
+    private bool tickStarted;
 
     void Start()
     {
@@ -58,8 +58,8 @@ public class SharkPoop6 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // The string balance is parsed as a double. With both boosts, 10*4 adds 40.
-            temptime = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (10*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -75,8 +75,8 @@ public class SharkPoop6 : MonoBehaviour
                 StopCoroutine("poopeffecrShark");
             }
             // Ten times the first drop; with "doublepoop", 100*2 adds 200.
-            temptime = (100*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = (100*multifood) + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 5)
@@ -84,11 +84,11 @@ public class SharkPoop6 : MonoBehaviour
             timer = 0;
         }
 
-        // Pauses while another habitat is shown; resetting timer, scale and temp lets the cycle
+        // Pauses while another habitat is shown; resetting timer, scale and tickStarted lets the cycle
         // restart cleanly on return.
         if (gm.bg2Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf)
         {
-            temp = false;
+            tickStarted = false;
             CancelInvoke("pooptime");
             timer = 0;
             shark.transform.localScale = new Vector3(1, 1, 1);
@@ -145,8 +145,8 @@ public class SharkPoop6 : MonoBehaviour
             poop1();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 10d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
         else if (timer >= 4 && timer < 5)
@@ -154,8 +154,8 @@ public class SharkPoop6 : MonoBehaviour
             poop2();
             shark.transform.localScale = new Vector3(1f, 0.8f, 1f);
             StartCoroutine(poopeffecrShark(0.2f));
-            temptime = 100d + double.Parse(PlayerPrefs.GetString("gameCoins"));
-            PlayerPrefs.SetString("gameCoins", temptime.ToString());
+            newBalance = 100d + double.Parse(PlayerPrefs.GetString("gameCoins"));
+            PlayerPrefs.SetString("gameCoins", newBalance.ToString());
             gm.gameCoinLabel.text = gm.Calculations(PlayerPrefs.GetString("gameCoins"));
         }
     }
@@ -172,11 +172,11 @@ public class SharkPoop6 : MonoBehaviour
     }
     void Update()
     {
-        // temp keeps the repeating tick from being scheduled again each frame.
-        if (gm.bg1Screen.activeSelf == true && temp == false)
+        // tickStarted keeps the repeating tick from being scheduled again each frame.
+        if (gm.bg1Screen.activeSelf == true && tickStarted == false)
         {
             InvokeRepeating("pooptime", 1f, 1f);
-            temp = true;
+            tickStarted = true;
         }
     }
 }

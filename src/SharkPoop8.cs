@@ -16,8 +16,8 @@ public class SharkPoop8 : MonoBehaviour
 	public bool compressBool;
 	public GameObject shark;
 	public GameObject sharkparent;
-	private double temptime;
-	private bool temp;
+	private double newBalance;
+	private bool tickStarted;
 
 	// Use this for initialization
 	void Start ()
@@ -67,8 +67,8 @@ public class SharkPoop8 : MonoBehaviour
 			}
 
 			// Coins are kept as a number string. With both boosts this adds 100 * 4 = 400.
-			temptime = (100 * tempvalues) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", (temptime).ToString ());
+			newBalance = (100 * tempvalues) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", (newBalance).ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 
 		} else if (timer >= 4 && timer < 5) {
@@ -84,8 +84,8 @@ public class SharkPoop8 : MonoBehaviour
 			}
 
 			// The second item is worth ten times the first: 1000, or 4000 with both boosts.
-			temptime = (1000 * tempvalues) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", (temptime).ToString ());
+			newBalance = (1000 * tempvalues) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", (newBalance).ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 
 
@@ -95,13 +95,13 @@ public class SharkPoop8 : MonoBehaviour
 		
 		}
 
-		// Any other scene stops the tick and clears temp so Update restarts it when bg2 returns.
+		// Any other scene stops the tick and clears tickStarted so Update restarts it when bg2 returns.
 		// timer and scale reset so the cycle begins fresh.
 		if (gm.bg1Screen.activeSelf || gm.bg3Screen.activeSelf || gm.bg4Screen.activeSelf
 		    || gm.titansScreen.activeSelf || gm.bgAlien1Screen.activeSelf || gm.bgAlien2Screen.activeSelf) {
 			
 
-			temp = false;
+			tickStarted = false;
 			CancelInvoke ("pooptime");
 			timer = 0;
 			shark.transform.localScale = new Vector3 (1f, 1f, 1f);
@@ -173,8 +173,8 @@ public class SharkPoop8 : MonoBehaviour
 			shark.transform.localScale = new Vector3 (1f, 0.8f, 1f);
 			StartCoroutine (poopeffecrShark (0.2f));
 			
-			temptime = (100) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", (temptime).ToString ());
+			newBalance = (100) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", (newBalance).ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 
 		} else if (timer >= 4 && timer < 5) {
@@ -183,8 +183,8 @@ public class SharkPoop8 : MonoBehaviour
 			shark.transform.localScale = new Vector3 (1f, 0.8f, 1f);
 			StartCoroutine (poopeffecrShark (0.2f));
 			
-			temptime = (1000) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
-			PlayerPrefs.SetString ("gameCoins", (temptime).ToString ());
+			newBalance = (1000) + double.Parse (PlayerPrefs.GetString ("gameCoins"));
+			PlayerPrefs.SetString ("gameCoins", (newBalance).ToString ());
 			gm.gameCoinLabel.text = gm.Calculations (PlayerPrefs.GetString ("gameCoins"));
 
 		
@@ -206,10 +206,10 @@ public class SharkPoop8 : MonoBehaviour
 
 	void Update ()
 	{
-		// temp stops the repeating tick being added again on every frame.
-		if (gm.bg2Screen.activeSelf && !temp) {
+		// tickStarted stops the repeating tick being added again on every frame.
+		if (gm.bg2Screen.activeSelf && !tickStarted) {
 			InvokeRepeating ("pooptime", 1, 1);
-			temp = true;
+			tickStarted = true;
 		}
 	}
 		
