@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-public class EarthJobsTests
+public class EarthTests
 {
 	// A save past the tutorial: the first run seeds it, the given values override it, and the game launches again.
 	static int Shown(System.Type creature)
@@ -12,7 +12,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job01_StartAndFirstRun()
+	public void StartAndFirstRun()
 	{
 		IAP.initCalled = false;
 		GameManager gm = Setup.Fresh();
@@ -29,7 +29,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job02_SaveKeptAcrossLaunches()
+	public void SaveKeptAcrossLaunches()
 	{
 		Setup.Fresh();
 		Scene.Click("Shark1CoinsClick");
@@ -48,7 +48,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job03_CoinIncomePerSecond()
+	public void CoinIncomePerSecond()
 	{
 		GameManager gm = Setup.Saved(("gamePerSecondValue", "1000000"), ("titanBonus", "50"));
 		Scene.Wait(1.5f);
@@ -62,7 +62,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job04_CreaturesDropCoinsOnTheirTank()
+	public void CreaturesDropCoinsOnTheirTank()
 	{
 		Setup.Saved(("shark1", 1), ("shark2", 1), ("boxcount", 2), ("doublepoop", 1));
 		Scene.Wait(4.5f);
@@ -74,7 +74,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job05_TapACreatureForABonus()
+	public void TapACreatureForABonus()
 	{
 		Setup.Saved(("shark1", 1), ("boxcount", 1), ("alien2", 1));
 		Scene.Tap(Scene.Find("1"));
@@ -87,7 +87,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job06_CrateDelivery()
+	public void CrateDelivery()
 	{
 		GameManager gm = Setup.Saved(("NarwhalDeliveryFirstInstance", 1), ("NarwhalDelivery", 3), ("boxcount", 0));
 		Scene.Wait(2.5f);
@@ -103,7 +103,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job07_OpenACrate()
+	public void OpenACrate()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Tap(Scene.Find("box(Clone)"));
@@ -116,7 +116,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job08_MergeTwins()
+	public void MergeTwins()
 	{
 		GameManager gm = Setup.Saved(("shark1", 1), ("shark2", 2), ("boxcount", 3));
 		GameObject a = Scene.Find("2"), b = Scene.Find("2", a), other = Scene.Find("1");
@@ -138,7 +138,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job09_FusionBarAndAtomicFever()
+	public void FusionBarAndAtomicFever()
 	{
 		GameManager gm = Setup.Saved(("shark1", 4), ("boxcount", 4), ("levelIndi", 57), ("gamePerSecondValue", "10"));
 		GameObject a = Scene.Find("1");
@@ -155,7 +155,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job10_BuyACreature()
+	public void BuyACreature()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Click("Shark1CoinsClick");
@@ -176,7 +176,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job11_SpeciesShopTabsAndClose()
+	public void SpeciesShopTabsAndClose()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Tap(Scene.Find("box(Clone)"));
@@ -203,7 +203,7 @@ public class EarthJobsTests
 	}
 
 	[Fact]
-	public void Job12_UpgradesPanelBuyDeliverySpeed()
+	public void UpgradesPanelBuyDeliverySpeed()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Click("UpgradeClick");

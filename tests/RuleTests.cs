@@ -24,7 +24,7 @@ public class RuleTests
 	[InlineData("Bg1ScreenClick", "6", "shark6=2 boxcount=2 boxcount1=16", "shark6=2 shark7=0 boxcount=2 boxcount1=16 sharkmerge=0", "NarwhalFullPopUp", 2)]
 	[InlineData("BgAlien1ScreenClick", "1.1", "alien1=2 aliencount=2", "alien1=0 alien2=1 aliencount=1 totalmerge=1", "1.2", 0)]
 	[InlineData("Bg3ScreenClick", "18", "shark18=2 boxcount2=2", "shark18=0 boxcount2=0 stars=1 sharkmerge=1", "holyNarwhalStar(Clone)", 0)]
-	public void Job08_MergeOfEachKind(string screen, string name, string save, string counts, string shown, int left)
+	public void MergeOfEachKind(string screen, string name, string save, string counts, string shown, int left)
 	{
 		Launch(save);
 		Scene.Click(screen);
@@ -37,7 +37,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job08_FullAreaPopupOpensOncePerRelease()
+	public void FullAreaPopupOpensOncePerRelease()
 	{
 		GameManager gm = Launch("shark6=2 boxcount=2 boxcount1=16");
 		GameObject a = Scene.Find("6");
@@ -51,7 +51,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job21_HatchedTierIsDiscovered()
+	public void HatchedTierIsDiscovered()
 	{
 		Launch("AlienEggQuality=11");
 		Scene.Click("marsClick");
@@ -90,7 +90,7 @@ public class RuleTests
 	[InlineData("SombreroClick", 23)]
 	[InlineData("spacemaskClick", 24)]
 	[InlineData("VikingCapClick", 25)]
-	public void Job14_OutfitBoughtForSecondCreatureLeavesFirstOnesOutfit(string buy, int item)
+	public void OutfitBoughtForSecondCreatureLeavesFirstOnesOutfit(string buy, int item)
 	{
 		Launch("tutorial7=1 shark2Popup=1 sharks0c5=1");
 		foreach (string key in new[] { "gameCoins", "gameRubies", "gameDaimond" })
@@ -106,7 +106,7 @@ public class RuleTests
 	[InlineData("Shark1DaimondClick", "gameDaimond", "0", "boxcount=0", "storePopUp", "shark1=0")]
 	[InlineData("Shark1CoinsClick", "gameCoins", "1000000", "boxcount=16", "NarwhalFullPopUp", "shark1=0")]
 	[InlineData("Shark7CoinsClick", "gameCoins", "1000000", "boxcount1=16", "NarwhalFullPopUp", "shark7=0")]
-	public void Job10_BuyRefusedTakesNothing(string buy, string money, string amount, string save, string popup, string counts)
+	public void BuyRefusedTakesNothing(string buy, string money, string amount, string save, string popup, string counts)
 	{
 		Launch(save);
 		PlayerPrefs.SetString(money, amount);
@@ -127,7 +127,7 @@ public class RuleTests
 	[InlineData("KRubies300Click", "gameRubies", "302000")]
 	[InlineData("Rubies1MClick", "gameRubies", "1202000")]
 	[InlineData("sharknoadsClick", "purchasednoadsSE", "1")]
-	public void Job15_PaidAnswerGrantsThePack(string pack, string key, string granted)
+	public void PaidAnswerGrantsThePack(string pack, string key, string granted)
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetString("gamePerSecondValue", "2");
@@ -142,7 +142,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job27_AtunaTiersEachAddTen()
+	public void AtunaTiersEachAddTen()
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetString("totalsuns", "31");
@@ -163,7 +163,7 @@ public class RuleTests
 	[InlineData("OdesClick", 3)]
 	[InlineData("RubusClick", 4)]
 	[InlineData("SelaClick", 5)]
-	public void Job27_TitanRowNotMaxedShowsItsOwnPrice(string titan, int row)
+	public void TitanRowNotMaxedShowsItsOwnPrice(string titan, int row)
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Click(titan);
@@ -172,7 +172,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job28_RecreationResetsEveryTankAndGrantsTopTitanLevels()
+	public void RecreationResetsEveryTankAndGrantsTopTitanLevels()
 	{
 		GameManager gm = Launch("Ova=12 Elmera=6 Odes=5 Rubus=16 shark1=1 boxcount=1 shark9=1 boxcount1=1 stars=2");
 		Scene.Click("recreteUniverseClick");
@@ -189,7 +189,7 @@ public class RuleTests
 	[Theory]
 	[InlineData("Bg1ScreenClick", "3", "shark3=2 boxcount=2 shark7=1 boxcount1=1", "shark3=1 boxcount=1 shark7=1 boxcount1=1")]
 	[InlineData("Bg2ScreenClick", "7", "shark3=1 boxcount=1 shark7=2 boxcount1=2", "shark3=1 boxcount=1 shark7=1 boxcount1=1")]
-	public void Job20_TradeDebitsTheTradedCreature(string screen, string name, string save, string counts)
+	public void TradeDebitsTheTradedCreature(string screen, string name, string save, string counts)
 	{
 		GameManager gm = Launch(save);
 		Scene.Click(screen);
@@ -202,7 +202,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job20_FinalAlienSoldToTheAlienWorldsShip()
+	public void FinalAlienSoldToTheAlienWorldsShip()
 	{
 		GameManager gm = Launch("alien12=1 aliencount1=1");
 		Scene.Click("marsClick");
@@ -216,7 +216,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job26_SunReturnsAfterTheSecondTank()
+	public void SunReturnsAfterTheSecondTank()
 	{
 		GameManager gm = Launch("sunObject=1");
 		Scene.Click("Bg3ScreenClick");
@@ -231,14 +231,14 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Job01_TwelveDayReminderIsTwelveDays()
+	public void TwelveDayReminderIsTwelveDays()
 	{
 		Setup.Fresh();
 		Assert.Contains(1036800L, EtceteraAndroid.scheduledNotifications.Select(n => n.secondsFromNow));
 	}
 
 	[Fact]
-	public void Job30_AllTitansMaxedPopupNamesHolyMoly()
+	public void AllTitansMaxedPopupNamesHolyMoly()
 	{
 		GameManager gm = Launch("Atuna5=1 Ova5=1 Elmera5=1 Odes5=1 Rubus3=1 Sela2=1");
 		Scene.Wait(0.1f);

@@ -2,11 +2,11 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class ShopAndAlienJobsTests
+public class ShopAndAlienTests
 {
 	// A save past the tutorial, seeded by a first launch, with the given values; then a relaunch.
 	[Fact]
-	public void Job13_SpecialFoodForTwoHours()
+	public void SpecialFoodForTwoHours()
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetInt("tutorialfinish", 1);
@@ -32,7 +32,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job14_OutfitsBuyTryWearRemove()
+	public void OutfitsBuyTryWearRemove()
 	{
 		GameManager gm = Setup.Saved(("tutorial7", 1), ("shark1", 1), ("shark1Popup", 1), ("shark2Popup", 1),
 			("sharks1c0", 1), ("sharks2c0", 1), ("sharks3c0", 1), ("sharks4c0", 1), ("sharks5c0", 1));
@@ -78,7 +78,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job15_StoreUnpaidGrantsNothing()
+	public void StoreUnpaidGrantsNothing()
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetString("gamePerSecondValue", "2");
@@ -93,7 +93,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job16_VideoGivesADiamond()
+	public void VideoGivesADiamond()
 	{
 		GameManager gm = Setup.Saved();
 		Assert.True(gm.watchadObject.activeSelf);
@@ -106,7 +106,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job17_InterstitialsOnWorldChanges()
+	public void InterstitialsOnWorldChanges()
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetInt("tutorial7", 1);
@@ -122,7 +122,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job18_SwitchTanksAndWorlds()
+	public void SwitchTanksAndWorlds()
 	{
 		GameManager gm = Setup.Fresh();
 		GameObject[] screens = { gm.bg1Screen, gm.bg2Screen, gm.bg3Screen, gm.bg4Screen, gm.bgAlien1Screen, gm.bgAlien2Screen, gm.titansScreen };
@@ -162,7 +162,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job19_BottomBarsFoldAndUnfold()
+	public void BottomBarsFoldAndUnfold()
 	{
 		GameManager gm = Setup.Fresh();
 		float up = gm.earthbar.transform.localPosition.y;
@@ -189,7 +189,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job20_AlienShipTrade()
+	public void AlienShipTrade()
 	{
 		GameManager gm = Setup.Saved(("sharkstats12", 1), ("shark1", 1), ("shark2", 1), ("boxcount", 2));
 		Scene.Wait(64);
@@ -209,7 +209,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job21_AlienEggHatches()
+	public void AlienEggHatches()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Click("marsClick");
@@ -231,7 +231,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job22_AlienPanelEggQualityTiers()
+	public void AlienPanelEggQualityTiers()
 	{
 		GameManager gm = Setup.Fresh();
 		PlayerPrefs.SetString("gameRubies", "183000");
@@ -262,7 +262,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job23_MagnetToggleAndSpawn()
+	public void MagnetToggleAndSpawn()
 	{
 		GameManager gm = Setup.Saved(("shark1", 2), ("boxcount", 2), ("NarwhalMagnetfirstinstance", 1), ("NarwhalMagnetActivate", 1));
 		string[] keys = { "NarwhalMagnetActivate", "BigNarwhalMagnetActivate", "HugeNarwhalMagnetActivate" };
@@ -281,7 +281,7 @@ public class ShopAndAlienJobsTests
 	}
 
 	[Fact]
-	public void Job24_PillDelivery()
+	public void PillDelivery()
 	{
 		GameManager gm = Setup.Saved(("PillDeliveryFirstInstance", 1), ("PillDelivery", 60));
 		Scene.Wait(30.5f);

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class TitanAndMenuJobsTests
+public class TitanAndMenuTests
 {
 	// A save past the tutorial: a fresh game's seeded values, the tutorial marked finished, then the given keys.
 	static void Merge(string creature)
@@ -12,7 +12,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job25_SubmarineReturnsWhenItsTimeRunsOut()
+	public void SubmarineReturnsWhenItsTimeRunsOut()
 	{
 		GameManager gm = Setup.Saved(("Submarine", 1), ("sysString", DateTime.Now.AddHours(-3).ToBinary().ToString()));
 		Scene.Wait(1.5f);
@@ -24,7 +24,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job26_SunAfterSpecies15LeadsToTheTitans()
+	public void SunAfterSpecies15LeadsToTheTitans()
 	{
 		GameManager gm = Setup.Saved(("shark14", 2));
 		Scene.Click("Bg3ScreenClick");
@@ -46,7 +46,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job27_TitanTiersBoughtWithSuns()
+	public void TitanTiersBoughtWithSuns()
 	{
 		GameManager gm = Setup.Saved(("totalsuns", "3"), ("gamePerSecondValue", "100"));
 		Scene.Click("TitansSpeciesClick");
@@ -65,7 +65,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job28_RecreateTheUniverse()
+	public void RecreateTheUniverse()
 	{
 		GameManager gm = Setup.Saved(("shark1", 2), ("gameCoins", "9000000"), ("gamePerSecondValue", "50"), ("Ova", 3), ("Elmera", 2), ("Odes", 1));
 		Assert.NotNull(Scene.Find("1"));
@@ -89,7 +89,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job29_StatsShowKnownSpeciesOnly()
+	public void StatsShowKnownSpeciesOnly()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Tap(Scene.Find("box(Clone)"));
@@ -106,7 +106,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job30_AchievementUnlocksAndPaysADiamond()
+	public void AchievementUnlocksAndPaysADiamond()
 	{
 		GameManager gm = Setup.Saved(("gamePerSecondValue", "1000"));
 		Scene.Wait(1.1f);
@@ -127,7 +127,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job31_EncyclopediaPagesThroughKnownSpecies()
+	public void EncyclopediaPagesThroughKnownSpecies()
 	{
 		GameManager gm = Setup.Saved(("shark1Popup", 1), ("shark2Popup", 1));
 		Scene.Click("speciesPediaClick");
@@ -146,7 +146,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job32_MenuSettingsMusicAndSound()
+	public void MenuSettingsMusicAndSound()
 	{
 		GameManager gm = Setup.Saved(("tutorial7", 1));
 		Scene.Click("MenuClick");
@@ -179,7 +179,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job33_LinksOpenTheirPages()
+	public void LinksOpenTheirPages()
 	{
 		GameManager gm = Setup.Fresh();
 		Scene.Click("rateUs");
@@ -195,7 +195,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job34_ResetWipesTheSaveAndQuits()
+	public void ResetWipesTheSaveAndQuits()
 	{
 		Setup.Saved();
 		Scene.Click("Reset");
@@ -205,7 +205,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job35_PopupsCloseAndRunTheirFollowUp()
+	public void PopupsCloseAndRunTheirFollowUp()
 	{
 		GameManager gm = Setup.Saved(("shark2", 2), ("sharkstats12", 1), ("totalsuns", "1"));
 		Merge("2");
@@ -227,7 +227,7 @@ public class TitanAndMenuJobsTests
 	}
 
 	[Fact]
-	public void Job36_TutorialHandsLeadTheFirstSteps()
+	public void TutorialHandsLeadTheFirstSteps()
 	{
 		GameManager gm = Setup.Fresh();
 		Assert.True(gm.gamehandboxClick.activeSelf);
